@@ -1,0 +1,149 @@
+namespace Mitano.Model
+{
+    public class TaskShowMessage : Task
+    {
+        Mitano.Forms.UserMessage userMessage;
+
+        string message;
+        [System.Xml.Serialization.XmlAttribute]
+        public string Message { get { return message; } set { if (message == value) return; message = value; MakeDirty(); } }
+
+        bool blockTasks;
+        [System.Xml.Serialization.XmlAttribute]
+        [System.ComponentModel.DefaultValue(true)]
+        public bool BlockTasks { get { return blockTasks; } set { if (blockTasks == value) return; blockTasks = value; MakeDirty(); } }
+
+        bool showForProjectRun;
+        [System.Xml.Serialization.XmlAttribute]
+        public bool ShowForProjectRun { get { return showForProjectRun; } set { if (showForProjectRun == value) return; showForProjectRun = value; MakeDirty(); } }
+
+        MessageButtons messageButtons;
+        [System.Xml.Serialization.XmlAttribute]
+        public MessageButtons MessageButtons { get { return messageButtons; } set { if (messageButtons == value) return; messageButtons = value; MakeDirty(); } }
+
+        System.Nullable<int> waitSeconds;
+        [System.Xml.Serialization.XmlIgnore]
+        public System.Nullable<int> WaitSeconds { get { return waitSeconds; } set { if (waitSeconds == value) return; waitSeconds = value; MakeDirty(); } }
+        public bool ShouldSerializeWait() { return WaitSeconds.HasValue; }
+        [System.Xml.Serialization.XmlAttribute]
+        public int Wait { get { return waitSeconds ?? 0; } set { WaitSeconds = value; } }
+
+        public override System.Windows.Forms.Control GetControl()
+        {
+            return new Controls.ControlTaskShowMessage();
+        }
+
+        public override System.Type ResultType { get { return null; } }
+
+        protected override void SetDefaultName()
+        {
+            var result = new System.Text.StringBuilder();
+            var m = message.Replace('\n',' ').Replace("\r","");
+            if (m.Length > 20) m = m.Substring(0, 20) + "...";
+            result.AppendFormat("Display \"{0}\"", m);
+            if (blockTasks)
+                result.Append(" and wait for user input");
+            else if (waitSeconds > 0 && waitSeconds != null)
+                result.AppendFormat(" for {0} seconds", waitSeconds);
+            else if (showForProjectRun)
+                result.Append(" while the project is running");
+            else
+                result.Append(" and continue");
+            defaultName = result.ToString();
+        }
+
+        public TaskShowMessage()
+        {
+            blockTasks = true;
+        }
+
+        public override int Run(Project Project)
+        {
+            userMessage = new Mitano.Forms.UserMessage();
+            if (blockTasks)
+            {
+                if (userMessage.ShowDialog(Project, Message, MessageButtons, WaitSeconds) == System.Windows.Forms.DialogResult.Cancel)
+                {
+                    succeeded = false;
+                    return -2;
+                }
+            }
+            else
+                userMessage.Show(Project, Message, MessageButtons, WaitSeconds);
+
+            return -1;
+        }
+
+        public override void RunEnded(Project Project)
+        {
+            if (showForProjectRun && userMessage != null) userMessage.Close();
+        }
+
+        public override bool IsValid
+        {
+            get
+            {
+                if (base.IsValid)
+                {
+                    if (MessageButtons == MessageButtons.None)
+                        if (!(WaitSeconds > 0))
+                            if (!ShowForProjectRun)
+                                return Mode == RunMode.Batch;
+                    return true;
+                }
+                return false;
+            }
+        }
+
+        public override string ErrorMessage
+        {
+            get
+            {
+                if (!IsValid)
+                    return
+                        "With these options, neither the user nor the task will close the message window";
+                return "";
+            }
+        }
+    }
+
+    public class TaskRunProcess : Task
+    {
+        public override System.Type ResultType { get { return null; } }
+
+        public override System.Windows.Forms.Control GetControl()
+        {
+            return new Controls.ControlTaskRunProcess();
+        }
+
+        string filename;
+        [System.Xml.Serialization.XmlAttribute]
+        public string Filename { get { return filename; } set { if (filename == value) return; filename = value; MakeDirty(); } }
+
+        string arguments;
+        [System.Xml.Serialization.XmlAttribute]
+        public string Arguments { get { return arguments; } set { if (arguments == value) return; arguments = value; MakeDirty(); } }
+
+        bool waitForFinish;
+        [System.Xml.Serialization.XmlAttribute]
+        public bool WaitForFinish { get { return waitForFinish; } set { if (waitForFinish == value) return; waitForFinish = value; MakeDirty(); } }
+
+        string waitMessage;
+        [System.Xml.Serialization.XmlAttribute]
+        public string WaitMessage { get { return waitMessage; } set { if (waitMessage == value) return; waitMessage = value; MakeDirty(); } }
+
+        public override int Run(Project Project)
+        {
+            var process = new System.Diagnostics.Process();
+            process.StartInfo.FileName = Filename;
+            process.StartInfo.Arguments = Arguments;
+
+            if (process.Start() && waitForFinish)
+            {
+                if (!string.IsNullOrEmpty(waitMessage)) new Forms.UserMessage().Show(Project, waitMessage, MessageButtons.OK, null);
+                process.WaitForExit();
+            }
+            return -1;
+        }
+    }
+}

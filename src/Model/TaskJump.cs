@@ -1,0 +1,135 @@
+using System;
+using System.Xml.Serialization;
+using Mitano.Common;
+using System.Windows.Forms;
+using Mitano.Controls;
+
+namespace Mitano.Model
+{
+    public class TaskJump : TaskRef
+    {
+        bool passedAll;
+        bool failedAll;
+        JumpCondition jumpCondition;
+
+        public override Control GetControl()
+        {
+            return new ControlTaskJump();
+        }
+
+        public override Type ResultType
+        {
+            get { return null; }
+        }
+
+        public TaskJump()
+        {
+            Conditions = new AppList<Condition>(this);
+        }
+
+        public override int Run(Project Project)
+        {
+            succeeded = true;
+
+            if (RefTask == null)
+                return -1;
+
+            passedAll = true;
+            failedAll = true;
+            foreach (Condition condition in Conditions)
+            {
+                var passed = condition.Passes;
+                if (passed)
+                {
+                    failedAll = false;
+                    if (jumpCondition == JumpCondition.AnyPass)
+                        return RefTask.Number;
+                }
+                else
+                {
+                    passedAll = false;
+                    if (jumpCondition == JumpCondition.AnyFail)
+                        return RefTask.Number;
+                }
+            }
+
+            if ((passedAll && jumpCondition == JumpCondition.AllPass) || (failedAll && jumpCondition == JumpCondition.AllFail))
+                return RefTask.Number;
+
+            succeeded = false;
+            return base.Run(Project);
+        }
+
+        protected override void SetDefaultName()
+        {
+            if (RefTask == null)
+            {
+                base.SetDefaultName();
+                return;
+            }
+
+            if (EnabledConditions == 0)
+            {
+                defaultName = string.Format("Jump to task {0}", RefTask.Number);
+                return;
+            }
+
+            if (FirstCondition != null)
+            {
+                defaultName = string.Format("Jump to task {0}, {1}", RefTask.Number, FirstCondition.Description);
+                return;
+            }
+
+            var cond = "Jump to task {0}";
+            if (JumpCondition == JumpCondition.AllFail)
+                cond += string.Format(", if all {0} conditions fail");
+            else if (JumpCondition == JumpCondition.AllPass)
+                cond += string.Format(", if all {0} conditions pass");
+            else if (JumpCondition == JumpCondition.AnyFail)
+                cond += string.Format(", if any of the {0} conditions fail");
+            else if (JumpCondition == JumpCondition.AnyPass)
+                cond += string.Format(", if any of the {0} conditions pass");
+
+            defaultName = string.Format(cond, RefTask.Number, EnabledConditions);
+        }
+
+        private int EnabledConditions
+        {
+            get
+            {
+                var count = 0;
+                foreach (var cond in Conditions)
+                    if (cond.Enabled)
+                        count++;
+                return count;
+            }
+        }
+
+        private Condition FirstCondition
+        {
+            get
+            {
+                foreach (var cond in Conditions)
+                    if (cond.Enabled)
+                        return cond;
+                return null;
+            }
+        }
+
+        public AppList<Condition> Conditions { get; set; }
+
+        [XmlAttribute]
+        public JumpCondition JumpCondition
+        {
+            get { return jumpCondition; }
+            set
+            {
+                if (jumpCondition == value)
+                    return;
+                jumpCondition = value;
+                MakeDirty();
+            }
+        }
+    }
+
+}

@@ -1,0 +1,7 @@
+using System.Xml;
+
+namespace Mitano.ViewModel {
+	public abstract class AppStoreWriter {
+		public abstract XmlWriter GetXmlWriter (XmlElement Element);
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace Mitano.ViewModel {
+	public class RecentFileEventArgs : EventArgs {
+		private string filename;
+
+		public string Filename {
+			get {
+				return this.filename;
+			}
+		}
+
+		public RecentFileEventArgs (string Filename)
+		{
+			this.filename = Filename;
+		}
+	}
+}
