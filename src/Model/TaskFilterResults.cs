@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 using Mitano.Controls;
-using RalneLor.Properties;
 using Mitano.Common;
 
 namespace Mitano.Model

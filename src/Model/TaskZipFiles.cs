@@ -6,6 +6,11 @@ namespace Mitano.Model
     {
         public override Type ResultType { get { return typeof(ResultFile); } }
 
+        public override System.Windows.Forms.Control GetControl()
+        {
+            return new Controls.ControlTaskZipFiles();
+        }
+
         #region Public Methods
         public override int Run(Project Project)
         {

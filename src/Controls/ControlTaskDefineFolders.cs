@@ -1,0 +1,6 @@
+namespace Mitano.Controls
+{
+    public partial class ControlTaskDefineFolders : ControlTask
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+using Mitano.Model;
+
+namespace Mitano.Forms
+{
+    public partial class FormResults : Form
+    {
+        public DialogResult ShowDialog(Task Task)
+        {
+            throw new System.NotImplementedException();
+        }
+    }
+}
