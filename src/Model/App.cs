@@ -15,9 +15,6 @@ namespace Mitano.Model
     [XmlRoot("Tasks.State")]
     public class App : AppBase<App>
     {
-        static Config config;
-        static App currentApp;
-
         public static string ConfigFile
         {
             get { return Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Config.xml"); }
@@ -28,28 +25,21 @@ namespace Mitano.Model
             get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Tasks", "State.xml"); }
         }
 
-        public static Config Config
-        {
-            get
-            {
-                if (config == null)
-                {
-                    config = StoreXml.Create<Config>(ConfigFile);
-                    config.Filename = ConfigFile;
-                    LogManager.manager = config.Logging;
-                }
-                return config;
-            }
-        }
+        // Fields, not properties, so that loading the state does not walk into them
+        public static Config Config = loadConfig();
+        public static App CurrentApp = StoreXml.Create<App>(StateFile);
 
-        public static App CurrentApp
+        static Config loadConfig()
         {
-            get
-            {
-                if (currentApp == null)
-                    currentApp = StoreXml.Create<App>(StateFile);
-                return currentApp;
-            }
+            var config = StoreXml.Create<Config>(ConfigFile);
+            config.Filename = ConfigFile;
+            LogManager.manager = config.Logging;
+            // A log file named without a folder is kept beside the user's state file
+            StoreXml.CreateFolder(Path.GetDirectoryName(StateFile));
+            foreach (var appender in config.Logging.Appenders)
+                if (appender is RollingFileAppender)
+                    ((RollingFileAppender)appender).LogFile = Path.Combine(Path.GetDirectoryName(StateFile), ((RollingFileAppender)appender).LogFile);
+            return config;
         }
 
         public static void SaveState()

@@ -195,6 +195,11 @@ namespace Mitano.Model
         public int Failsafe { get; set; }
         [XmlIgnore]
         public bool FailQuietly { get; set; }
+        /// <summary>
+        /// The error that ended the last run, if a task threw one.
+        /// </summary>
+        [XmlIgnore]
+        public Exception RunError { get; private set; }
 
         int? idleCheck;
         [XmlIgnore]
@@ -227,6 +232,7 @@ namespace Mitano.Model
         void ThreadWork(Object data)
         {
             IdleWait = null;
+            RunError = null;
             running = true;
             paused = false;
             currentTask = null;
@@ -271,6 +277,21 @@ namespace Mitano.Model
             {
                 if (currentTask != null)
                     currentTask.Status = "Cancelled";
+            }
+            catch (Exception ex)
+            {
+                // A task that throws ends the run, not the program
+                RunError = ex;
+                log.Write(LogLevel.Error, string.Format("Run of '{0}' failed", Filename), ex);
+                if (currentTask != null)
+                {
+                    currentTask.SetSucceeded(false);
+                    currentTask.Status = "Failed: " + ex.Message;
+                }
+                running = false;
+                endTasks();
+                if (ProjectRunEnded != null)
+                    ProjectRunEnded(this, new EventArgs());
             }
             running = false;
             paused = false;
