@@ -6,7 +6,7 @@ using System.Threading;
 namespace Mitano.Common
 {
     [Serializable]
-    public class AppList<T> : BindingList<T>, System.Collections.IList, System.Collections.ICollection, System.Collections.IEnumerable, ITrackState
+    public class AppList<T> : BindingList<T>, System.Collections.IList, System.Collections.ICollection, System.Collections.IEnumerable, ITrackState, ITypedList
     {
         private bool suppressEvents = false;
         AppList<T> copy;
@@ -568,6 +568,20 @@ namespace Mitano.Common
 
             OnCollectionModified(new ListModificationEventArgs(ListModification.RangeRemoved, -1, -1));
         }
+
+        #region ITypedList Members
+        // Binding takes the item type T from here; Mono would otherwise take object from the
+        // string indexer
+        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+        {
+            return TypeDescriptor.GetProperties(typeof(T));
+        }
+
+        public string GetListName(PropertyDescriptor[] listAccessors)
+        {
+            return typeof(T).Name;
+        }
+        #endregion
 
         #region IList members
         #region IList Members

@@ -9,14 +9,14 @@ namespace Mitano.Common
     /// </summary>
     public class SortableBindingList<T> : AppList<T>, ITypedList
     {
-        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+        public new PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
         {
             if (Count > 0 && this[0] != null)
                 return TypeDescriptor.GetProperties(this[0]);
             return TypeDescriptor.GetProperties(typeof(T));
         }
 
-        public string GetListName(PropertyDescriptor[] listAccessors)
+        public new string GetListName(PropertyDescriptor[] listAccessors)
         {
             return typeof(T).Name;
         }
