@@ -237,6 +237,7 @@ namespace Mitano.Model
             configAddIn.Location = def.Location;
             configAddIn.AddIn = def_name;
             mergeItem(configAddIn, ConfigAddIns, def_name);
+            types = null;
         }
 
         void Merge(Config Config, string AddInName)
@@ -350,6 +351,7 @@ namespace Mitano.Model
             }
 
             (AddIn.Owner as AppList<ConfigAddIn>).Remove(AddIn);
+            types = null;
             return result;
         }
 

@@ -45,7 +45,8 @@ namespace Mitano.Model
             {
                 // Only the first two characters matter, so /run and -r both set Run, and /close
                 // and /c both set CloseAfterRun. Unknown switch letters are ignored.
-                if (isSwitch(arg[0]))
+                // An existing file is never a switch: on Linux its absolute path starts with /
+                if (isSwitch(arg[0]) && !File.Exists(arg))
                 {
                     switch (char.ToLower(arg[1]))
                     {

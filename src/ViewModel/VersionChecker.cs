@@ -30,7 +30,7 @@ namespace Mitano.ViewModel
 
         public VersionChecker()
         {
-            this.Url = "http://support.example/downloads/AppVersions.xml?attredirects=0&d=1";
+            this.Url = System.Configuration.ConfigurationManager.AppSettings["VersionUrl"] ?? "http://support.example/downloads/AppVersions.xml?attredirects=0&d=1";
         }
 
         public override void Ready()
