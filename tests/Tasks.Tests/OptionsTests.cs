@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Mitano.Common;
+using Mitano.Model;
+using Mitano.ViewModel;
+using Xunit;
+
+namespace Mitano.Tests
+{
+    /// <summary>
+    /// A task type that an add-in brings: the test assembly stands as the add-in's assembly.
+    /// </summary>
+    public class TaskFromAddIn : Task
+    {
+        public override Control GetControl() { return null; }
+        public override Type ResultType { get { return null; } }
+    }
+
+    public class OptionsTests
+    {
+        static string addInDefinition(string Folder, string Name)
+        {
+            var file = Path.Combine(Folder, Name + ".xml");
+            File.WriteAllText(file,
+                "<RalneLor.ConfigAddInDef AddIn=\"" + Name + "\" Location=\"" + typeof(TaskFromAddIn).Assembly.Location + "\">" +
+                "<ConfigGroups><ConfigGroup Name=\"Files\"><ConfigTasks>" +
+                "<ConfigTask Name=\"From add-in\" Class=\"Mitano.Tests.TaskFromAddIn\" /></ConfigTasks></ConfigGroup>" +
+                "<ConfigGroup Name=\"" + Name + " group\"><ConfigTasks><ConfigTask Name=\"Other\" Class=\"Mitano.Tests.TaskFromAddIn\" />" +
+                "</ConfigTasks></ConfigGroup></ConfigGroups></RalneLor.ConfigAddInDef>");
+            return file;
+        }
+
+        [Fact]
+        public void AddInTasksAreCreatedSavedAndRemoved()
+        {
+            var config = App.Config;
+            var folder = MainWindowTests.TempFolder();
+            config.AddAddIn(addInDefinition(folder, "Extra"));
+            try
+            {
+                var files = config.ConfigGroups[0];
+                var configTask = files.ConfigTasks[files.ConfigTasks.Count - 1];
+                Assert.Equal("Extra", configTask.AddIn);
+                var project = new Project();
+                var task = Task.Create(configTask, project);
+                project.Tasks.Add(task);
+                Assert.Equal("1: From add-in", task.NameAndNumber);
+
+                var file = Path.Combine(folder, "project.xml");
+                project.Save(file);
+                Assert.IsType<TaskFromAddIn>(Project.Open(file).Tasks[0]);
+
+                var clash = Path.Combine(folder, "clash.xml");
+                File.WriteAllText(clash, "<RalneLor.ConfigAddInDef AddIn=\"Clash\"><ConfigGroups><ConfigGroup Name=\"Files\"><ConfigTasks>" +
+                    "<ConfigTask Name=\"From add-in\" Class=\"X\" /></ConfigTasks></ConfigGroup></ConfigGroups></RalneLor.ConfigAddInDef>");
+                var error = Assert.Throws<Exception>(() => config.AddAddIn(clash));
+                Assert.Contains("'From add-in' already exists under add-in Extra", error.Message);
+            }
+            finally
+            {
+                Assert.True(config.RemoveAddIn(config.ConfigAddIns[0]));
+            }
+            Assert.Empty(config.ConfigAddIns);
+            Assert.DoesNotContain(typeof(TaskFromAddIn), config.Types);
+            Assert.Equal(3, config.ConfigGroups.Count);
+        }
+
+        [Fact]
+        public void FileThatIsNotAnAddInIsRefused()
+        {
+            var file = Path.Combine(MainWindowTests.TempFolder(), "plain.xml");
+            File.WriteAllText(file, "<RalneLor.ConfigAddInDef />");
+            Assert.Equal("File is not an add-in", Assert.Throws<Exception>(() => App.Config.AddAddIn(file)).Message);
+            File.WriteAllText(file, "<Other />");
+            Assert.Equal("Content of file unrecognized", Assert.Throws<Exception>(() => App.Config.AddAddIn(file)).Message);
+        }
+
+        [Fact]
+        public void OptionsAndRecentFilesAreKeptAcrossStarts()
+        {
+            var state = new App();
+            state.Options.OpenLastProject = true;
+            state.MRU.Files.Add("/tmp/last.xml");
+            var file = Path.Combine(MainWindowTests.TempFolder(), "State.xml");
+            StoreXml.Save(state, file);
+            var loaded = StoreXml.Create<App>(file);
+            Assert.True(loaded.Options.OpenLastProject);
+            Assert.False(loaded.Options.MinimizeToTray);
+            Assert.Equal("/tmp/last.xml", loaded.MRU.LatestFile);
+        }
+
+        [Fact]
+        public void LoggersAndFiltersPassOnlyTheirLevels()
+        {
+            var logger = new Logger { Level = LogLevel.Warning };
+            Assert.False(logger.IsEnabled(LogLevel.Information));
+            Assert.True(logger.IsEnabled(LogLevel.Error));
+            Assert.False(new Logger { Level = LogLevel.Off }.IsEnabled(LogLevel.Severe));
+
+            var range = new LevelRangeFilter { LevelMin = LogLevel.Detail, LevelMax = LogLevel.Notice };
+            Assert.True(range.Passes(LogLevel.Notice, "x"));
+            Assert.False(range.Passes(LogLevel.Warning, "x"));
+            Assert.True(new StringMatchFilter { StringToMatch = "run" }.Passes(LogLevel.Debug, "A RUN started"));
+            Assert.False(new DenyAllFilter().Passes(LogLevel.Severe, "x"));
+        }
+
+        [Fact]
+        public void RollingFilesAreNamedByDateOrRunAndPruned()
+        {
+            var folder = MainWindowTests.TempFolder();
+            var byDate = new RollingFileAppender { LogFile = Path.Combine(folder, "day.log"), Rollover = LogRollover.Date, Filters = new AppList<Filter>() };
+            byDate.Write(LogLevel.Information, "hello");
+            byDate.Close();
+            Assert.Contains("hello", File.ReadAllText(Path.Combine(folder, "day " + DateTime.Now.ToString("yyyy-MM-dd") + ".log")));
+
+            var byRun = new RollingFileAppender { LogFile = Path.Combine(folder, "run {0}.log"), Rollover = LogRollover.Execution, Keep = 2, Filters = new AppList<Filter>() };
+            for (int i = 0; i < 3; i++)
+            {
+                byRun.Write(LogLevel.Information, "run " + i);
+                byRun.Close();
+                Thread.Sleep(20);
+            }
+            Assert.False(File.Exists(Path.Combine(folder, "run 1.log")));
+            Assert.Contains("run 2", File.ReadAllText(Path.Combine(folder, "run 3.log")));
+        }
+
+        [Theory]
+        [InlineData("99.0", true)]
+        [InlineData("1.0", false)]
+        public void VersionCheckTellsOfANewerVersionOnly(string Version, bool Told)
+        {
+            var list = Path.Combine(MainWindowTests.TempFolder(), "AppVersions.xml");
+            File.WriteAllText(list, "<Mitano><Tasks Version=\"" + Version + "\" /></Mitano>");
+            var told = new ManualResetEvent(false);
+            var checker = new VersionChecker { Url = list };
+            checker.AppNewVersionAvailable += e => told.Set();
+            checker.CheckForNewVersion();
+            Assert.Equal(Told, told.WaitOne(3000));
+        }
+    }
+}
