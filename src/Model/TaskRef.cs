@@ -102,7 +102,42 @@ namespace Mitano.Model
 
         public override System.Windows.Forms.Control GetControl()
         {
-           throw new NotSupportedException("This task has no settings control.");
+            return new Controls.ControlTaskRef();
+        }
+
+        /// <summary>
+        /// A file whose contents equal those of an earlier file is a duplicate.
+        /// </summary>
+        public override int Run(Project Project)
+        {
+            Results.Clear();
+            var earlier = new System.Collections.Generic.List<System.IO.FileInfo>();
+            foreach (ResultFile file in RefTask.Results)
+            {
+                var info = new System.IO.FileInfo(file.Filename);
+                if (earlier.Exists(e => e.Length == info.Length && sameContents(e.FullName, info.FullName)))
+                    Results.Add(new ResultFile(file.Filename));
+                else
+                    earlier.Add(info);
+            }
+            return base.Run(Project);
+        }
+
+        private static bool sameContents(string a, string b)
+        {
+            using (var sa = System.IO.File.OpenRead(a))
+            using (var sb = System.IO.File.OpenRead(b))
+            {
+                int ca, cb;
+                do
+                {
+                    ca = sa.ReadByte();
+                    cb = sb.ReadByte();
+                    if (ca != cb)
+                        return false;
+                } while (ca >= 0);
+            }
+            return true;
         }
     }
 }
