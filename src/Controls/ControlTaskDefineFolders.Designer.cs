@@ -30,7 +30,6 @@ namespace Mitano.Controls
         {
             this.components = new System.ComponentModel.Container();
             this.taskDefineFoldersBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.foldersBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
             this.panel3 = new System.Windows.Forms.Panel();
             this.label1 = new System.Windows.Forms.Label();
@@ -41,18 +40,12 @@ namespace Mitano.Controls
             this.buttonEdit = new System.Windows.Forms.Button();
             this.buttonRemove = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.taskDefineFoldersBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.foldersBindingSource)).BeginInit();
             this.panel3.SuspendLayout();
             this.SuspendLayout();
             // 
             // taskDefineFoldersBindingSource
             // 
             this.taskDefineFoldersBindingSource.DataSource = typeof(Mitano.Model.TaskDefineFolders);
-            // 
-            // foldersBindingSource
-            // 
-            this.foldersBindingSource.DataMember = "Folders";
-            this.foldersBindingSource.DataSource = this.taskDefineFoldersBindingSource;
             // 
             // panel3
             // 
@@ -102,7 +95,6 @@ namespace Mitano.Controls
             // 
             this.listBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.listBox1.DataSource = this.foldersBindingSource;
             this.listBox1.FormattingEnabled = true;
             this.listBox1.IntegralHeight = false;
             this.listBox1.Location = new System.Drawing.Point(6, 29);
@@ -153,7 +145,6 @@ namespace Mitano.Controls
             this.Size = new System.Drawing.Size(509, 227);
             this.Controls.SetChildIndex(this.panel3, 0);
             ((System.ComponentModel.ISupportInitialize)(this.taskDefineFoldersBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.foldersBindingSource)).EndInit();
             this.panel3.ResumeLayout(false);
             this.panel3.PerformLayout();
             this.ResumeLayout(false);
@@ -163,7 +154,6 @@ namespace Mitano.Controls
 
         #endregion
         private System.Windows.Forms.BindingSource taskDefineFoldersBindingSource;
-        private System.Windows.Forms.BindingSource foldersBindingSource;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Label label1;

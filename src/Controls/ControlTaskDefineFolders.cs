@@ -27,6 +27,7 @@ namespace Mitano.Controls
             base.BeginEdit(Task, IsWizard);
             task = (TaskDefineFolders)Task;
             taskDefineFoldersBindingSource.DataSource = Task;
+            listBox1.DataSource = task.Folders;
         }
         #endregion
 

@@ -96,6 +96,7 @@ namespace Mitano.Controls
             this.comboBox1a.Name = "comboBox1a";
             this.comboBox1a.Size = new System.Drawing.Size(145, 21);
             this.comboBox1a.TabIndex = 8;
+            this.comboBox1a.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
             // 
             // button1
             // 

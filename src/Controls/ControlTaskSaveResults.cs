@@ -95,7 +95,7 @@ namespace Mitano.Controls
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             string ext = "";
-            Model.FileFormat fmt = (Model.FileFormat)comboBox1a.SelectedItem;
+            Model.FileFormat fmt = (Model.FileFormat)((System.Collections.Generic.KeyValuePair<Enum, string>)comboBox1a.SelectedItem).Key;
             // Also returns when the selection already equals the task's format, e.g. right after
             // browsing set it, so the filename is not rewritten twice.
             if (ignore || fmt == task.FileFormat)    
