@@ -30,12 +30,12 @@ namespace Mitano.Controls
 
             comboBox1.ValueMember = "Id";
             comboBox1.DisplayMember = "NameAndNumber";
-            comboBox1.DataSource = Task.Project.TasksOfType(typeof(Task), Task, task.Source == null);
+            comboBox1.DataSource = Task.Project.TasksOfType(typeof(Task), Task, task.Source == null).ToArray();
             new ConstraintGuid(comboBox1).Optional = false;
 
             comboBox2.ValueMember = "Id";
             comboBox2.DisplayMember = "NameAndNumber";
-            comboBox2.DataSource = Task.Project.TasksWithResult(typeof(ResultFolder), Task, task.Destination == null);
+            comboBox2.DataSource = Task.Project.TasksWithResult(typeof(ResultFolder), Task, task.Destination == null).ToArray();
             new ConstraintGuid(comboBox2).Optional = false;
 
             comboBox3.ValueMember = "Key";

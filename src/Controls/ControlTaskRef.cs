@@ -25,7 +25,8 @@ namespace Mitano.Controls
             base.BeginEdit(Task, IsWizard);
             refComboBox1.ValueMember = "Id";
             refComboBox1.DisplayMember = "NameAndNumber";
-            refComboBox1.DataSource = Tasks;
+            // An array, so that its items are shown by Task's properties and not by the first item's
+            refComboBox1.DataSource = Tasks.ToArray();
             new ConstraintGuid(refComboBox1).Optional = false;
 
             taskRefBindingSource.DataSource = Task;

@@ -113,8 +113,11 @@ namespace Mitano.Controls
                     ext = "xml";
                     break;
             }
-            // Swaps only the extension: out.csv with Xml selected becomes out.xml.
+            // Swaps only the extension: out.csv with Xml selected becomes out.xml. Both are set on
+            // the task directly, so the bindings must be told to reread it.
+            task.FileFormat = fmt;
             task.Filename = Path.ChangeExtension(task.Filename, ext);
+            taskSaveResultsBindingSource.ResetBindings(false);
             textBox1a.Invalidate();
             textBox1a.Focus();
             comboBox1a.Focus();

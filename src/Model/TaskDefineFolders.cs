@@ -23,6 +23,25 @@ namespace Mitano.Model
             this.Folders.CollectionModified += Folders_CollectionModified;
         }
 
+        // The folder list takes part in the task's edit, so that a cancelled edit restores it
+        public override void BeginEdit()
+        {
+            base.BeginEdit();
+            Folders.BeginEdit();
+        }
+
+        public override void CancelEdit()
+        {
+            Folders.CancelEdit();
+            base.CancelEdit();
+        }
+
+        public override void EndEdit()
+        {
+            Folders.EndEdit();
+            base.EndEdit();
+        }
+
         public override Type ResultType
         {
             get { return typeof(ResultFolder); }
