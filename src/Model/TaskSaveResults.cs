@@ -146,7 +146,7 @@ namespace Mitano.Model
 
         public override void Write(string Filename, IList Results)
         {
-            using (var writer = new StreamWriter(Filename, false, Encoding.UTF8))
+            using (var writer = new StreamWriter(Filename, false, new UTF8Encoding(false)))
             {
                 if (Results.Count > 0)
                 {
