@@ -38,7 +38,7 @@ namespace Mitano.Model
         protected override void SetDefaultName()
         {
             var result = new System.Text.StringBuilder();
-            var m = message.Replace('\n',' ').Replace("\r","");
+            var m = (message+"").Replace('\n',' ').Replace("\r","");
             if (m.Length > 20) m = m.Substring(0, 20) + "...";
             result.AppendFormat("Display \"{0}\"", m);
             if (blockTasks)
