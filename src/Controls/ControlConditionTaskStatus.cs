@@ -20,7 +20,7 @@ namespace Mitano.Controls
             base.InitCondition(Condition, Task);
             comboBox1.ValueMember = "Id";
             comboBox1.DisplayMember = "NameAndNumber";
-            comboBox1.DataSource = Task.Project.TasksOfType(typeof(Task), Task, ((ConditionTaskStatus)Condition).RefTask == null);
+            comboBox1.DataSource = Task.Project.TasksOfType(typeof(Task), Task, ((ConditionTaskStatus)Condition).RefTask == null).ToArray();
             comboBox2.ValueMember = "Key";
             comboBox2.DisplayMember = "Value";
             comboBox2.DataSource = StringEnum.GetListValues(typeof(TaskRunStatus));

@@ -25,7 +25,7 @@ namespace Mitano.Controls
             base.BeginEdit(Task, IsWizard);
             refComboBox1.ValueMember = "Id";
             refComboBox1.DisplayMember = "NameAndNumber";
-            refComboBox1.DataSource = Tasks;
+            refComboBox1.DataSource = Tasks.ToArray();
             new ConstraintGuid(refComboBox1).Optional = false;
 
             taskRefBindingSource.DataSource = Task;
