@@ -65,7 +65,7 @@ namespace Mitano.Forms
             label1.Text = Message;
             okButton.Visible = Buttons != MessageButtons.None;
             cancelButton.Visible = Buttons == MessageButtons.OKCancel;
-            if (!cancelButton.Visible) okButton.Left = cancelButton.Left;
+            if (Buttons != MessageButtons.OKCancel) okButton.Left = cancelButton.Left;
             secondsLeft = WaitSeconds > 0 ? WaitSeconds : null;
             showCountdown();
         }
