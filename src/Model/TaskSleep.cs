@@ -40,6 +40,7 @@ namespace Mitano.Model
         {
             // defaultName is shown as the status while the thread is blocked, then it is replaced
             // by "Finished" before the base run.
+            SetDefaultName();
             Status = defaultName;
             Thread.Sleep(Milliseconds);
             Status = "Finished";
