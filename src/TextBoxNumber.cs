@@ -26,6 +26,14 @@ namespace Mitano
             Constraints = new ConstraintNumber();
             KeyPress += TextBoxNumber_KeyPress;
             Validating += TextBoxNumber_Validating;
+            DataBindings.CollectionChanged += DataBindings_CollectionChanged;
+        }
+
+        // An empty box writes null to its int? property; Mono would write DBNull
+        void DataBindings_CollectionChanged(object sender, CollectionChangeEventArgs e)
+        {
+            if (e.Element is Binding)
+                ((Binding)e.Element).DataSourceNullValue = null;
         }
 
         void TextBoxNumber_Validating(object sender, CancelEventArgs e)

@@ -17,9 +17,6 @@ namespace Mitano.Controls
         public override void BeginEdit(Task Task, bool IsWizard)
         {
             base.BeginEdit(Task, IsWizard);
-            // Empty boxes write null: Mono's default DBNull cannot be set on an int?
-            textBoxNumber2.DataBindings["Value"].DataSourceNullValue = null;
-            textBoxNumber3.DataBindings["Value"].DataSourceNullValue = null;
             taskProjectOptionsBindingSource.DataSource = Task;
         }
         #endregion

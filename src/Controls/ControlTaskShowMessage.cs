@@ -21,8 +21,6 @@ namespace Mitano.Controls
             comboBox1.ValueMember = "Key";
             comboBox1.DisplayMember = "Value";
             comboBox1.DataSource = StringEnum.GetListValues(typeof(MessageButtons));
-            // An empty box writes null: Mono's default DBNull cannot be set on an int?
-            textBoxNumber1.DataBindings["Value"].DataSourceNullValue = null;
             taskShowMessageBindingSource.DataSource = Task;
         }
         #endregion
