@@ -27,6 +27,25 @@ namespace Mitano.Model
             Conditions = new AppList<Condition>(this);
         }
 
+        // The condition list takes part in the task's edit, so that a cancelled edit restores it
+        public override void BeginEdit()
+        {
+            base.BeginEdit();
+            Conditions.BeginEdit();
+        }
+
+        public override void CancelEdit()
+        {
+            Conditions.CancelEdit();
+            base.CancelEdit();
+        }
+
+        public override void EndEdit()
+        {
+            Conditions.EndEdit();
+            base.EndEdit();
+        }
+
         public override int Run(Project Project)
         {
             succeeded = true;
@@ -38,6 +57,8 @@ namespace Mitano.Model
             failedAll = true;
             foreach (Condition condition in Conditions)
             {
+                if (!condition.Enabled)
+                    continue;
                 var passed = condition.Passes;
                 if (passed)
                 {
