@@ -143,6 +143,18 @@ namespace Mitano.Tests
             Assert.Equal(jumps, jump.Succeeded);
         }
 
+        [Fact]
+        public void JumpLeavesDisabledConditionsOut()
+        {
+            var project = new Project();
+            var target = add<TaskSleep>(project);
+            var jump = add<TaskJump>(project);
+            jump.RefTask = target;
+            condition(jump, target, TaskRunStatus.Undefined);
+            condition(jump, target, TaskRunStatus.Failed).Enabled = false;
+            Assert.Equal(1, jump.Run(project));
+        }
+
         [Theory]
         [InlineData(MessageButtons.OK, null, false, RunMode.Windows, true)]
         [InlineData(MessageButtons.None, 5, false, RunMode.Windows, true)]
