@@ -8,7 +8,9 @@
  *   user32 GetLastInputInfo   Project.GetIdleTime, idle pause: dwTime is the time of the last user
  *                             input on the clock of Environment.TickCount (Mono: milliseconds of
  *                             CLOCK_MONOTONIC), taken from the X server's idle time (XScreenSaver
- *                             extension). With no display the idle time is 0.
+ *                             extension). With no display the idle time is 0. The display
+ *                             stays open: an X server with no client left resets, and with it
+ *                             its idle time.
  */
 #include <stdint.h>
 #include <time.h>
@@ -26,23 +28,23 @@ int AttachConsole(int dwProcessId)
     return 1;
 }
 
+static Display *display;
+
 int GetLastInputInfo(LASTINPUTINFO *plii)
 {
     struct timespec ts;
     unsigned long idle = 0;
     int event_base, error_base;
-    Display *display;
 
     clock_gettime(CLOCK_MONOTONIC, &ts);
-    display = XOpenDisplay(NULL);
-    if (display != NULL)
+    if (display == NULL)
+        display = XOpenDisplay(NULL);
+    if (display != NULL && XScreenSaverQueryExtension(display, &event_base, &error_base))
     {
         XScreenSaverInfo *info = XScreenSaverAllocInfo();
-        if (info != NULL && XScreenSaverQueryExtension(display, &event_base, &error_base)
-            && XScreenSaverQueryInfo(display, DefaultRootWindow(display), info))
+        if (XScreenSaverQueryInfo(display, DefaultRootWindow(display), info))
             idle = info->idle;
         XFree(info);
-        XCloseDisplay(display);
     }
     plii->dwTime = (uint32_t)((uint64_t)ts.tv_sec * 1000 + ts.tv_nsec / 1000000 - idle);
     return 1;

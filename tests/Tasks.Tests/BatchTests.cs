@@ -1,0 +1,98 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Mitano.Model;
+using Xunit;
+
+namespace Mitano.Tests
+{
+    public class BatchTests
+    {
+        [Fact]
+        public void RunArgsSwitches()
+        {
+            var args = new RunArgs(new[] { "-r", "/close", "first.xml", "/q", "last.xml" }, false);
+            Assert.True(args.Run);
+            Assert.True(args.CloseAfterRun);
+            Assert.False(args.ShowHelp);
+            Assert.True(args.OpenFile);
+            Assert.Equal("last.xml", args.Filename);
+            Assert.Equal(RunMode.Windows, args.Mode);
+
+            // Close after run needs a run; help when asked, or with no arguments if the caller says so.
+            Assert.False(new RunArgs(new[] { "-c" }, false).CloseAfterRun);
+            Assert.True(new RunArgs(new[] { "/H" }, false).ShowHelp);
+            Assert.True(new RunArgs(new string[0], true).ShowHelp);
+            Assert.False(new RunArgs(new string[0], false).ShowHelp);
+
+            // A parent that is not the launcher, or no pid, leaves the window mode.
+            Assert.Equal(RunMode.Windows, new RunArgs(new[] { "/p:" + Process.GetCurrentProcess().Id }, false).Mode);
+            Assert.Equal(RunMode.Windows, new RunArgs(new[] { "/p:x" }, false).Mode);
+        }
+
+        // The command that FormCommand shows runs the project through Tasks.com in batch mode.
+        [Fact]
+        public void BatchRunListsFoundFilesAndSkipsWindowsOnlyTasks()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "BatchTests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "a.txt"), "a");
+            File.WriteAllText(Path.Combine(dir, "b.txt"), "b");
+
+            var project = new Project();
+            var folders = new TaskDefineFolders();
+            folders.Folders.Add(dir);
+            var find = new TaskFindFiles { Pattern = "*.txt" };
+            project.Tasks.Add(folders);
+            project.Tasks.Add(find);
+            project.Tasks.Add(new TaskShowResults { Ref = find.Id, Mode = RunMode.Windows });
+            project.Tasks.Add(new TaskShowResults { Ref = find.Id });
+            find.Ref = folders.Id;
+            project.Save(Path.Combine(dir, "project.xml"));
+
+            var command = project.GetCommandLine();
+            var launcher = Path.ChangeExtension(typeof(Project).Assembly.Location, "com");
+            Assert.StartsWith(launcher + " ", command);
+
+            var info = new ProcessStartInfo(launcher, command.Substring(launcher.Length + 1));
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var process = Process.Start(info))
+            {
+                var output = process.StandardOutput.ReadToEndAsync();
+                Assert.True(process.WaitForExit(60000), "batch run did not end");
+                Assert.Equal(0, process.ExitCode);
+                // Listed once: by the batch task, not by the Windows-only one.
+                Assert.Single(Regex.Matches(output.Result, Regex.Escape(Path.Combine(dir, "a.txt"))));
+                Assert.Single(Regex.Matches(output.Result, Regex.Escape(Path.Combine(dir, "b.txt"))));
+            }
+            Directory.Delete(dir, true);
+        }
+
+        // The idle pause reads the user's idle time through GetLastInputInfo, which off Windows is
+        // the stand-in from stubs/, on the clock of Environment.TickCount.
+        [Fact]
+        public void IdleTimeComesFromTheLastUserInput()
+        {
+            // xunit runs a shadow copy of Tasks.exe, and Mono looks for the stand-in beside that copy.
+            var stub = "libwin32stub.so";
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, stub), Path.Combine(Path.GetDirectoryName(typeof(Project).Assembly.Location), stub), true);
+            var native = typeof(Project).Assembly.GetType("Mitano.Model.NativeMethods");
+            var infoType = native.GetNestedType("LASTINPUTINFO");
+            var call = new object[] { Activator.CreateInstance(infoType) };
+
+            Process.Start("xdotool", "mousemove_relative 1 1").WaitForExit();
+            Thread.Sleep(2000);
+            Assert.True((bool)native.GetMethod("GetLastInputInfo").Invoke(null, call));
+            var idle = Environment.TickCount - (int)(uint)infoType.GetField("dwTime").GetValue(call[0]);
+            Assert.InRange(idle, 1000, 10000);
+
+            var minutes = typeof(Project).GetMethod("GetIdleTime", BindingFlags.NonPublic | BindingFlags.Static);
+            Assert.Equal(0, minutes.Invoke(null, null));
+        }
+    }
+}
