@@ -465,7 +465,7 @@ namespace Mitano.Model
         {
             if (idleTimer1 == null)
                 return;
-            idleTimer1.Change(long.MaxValue, long.MaxValue);
+            idleTimer1.Change(Timeout.Infinite, Timeout.Infinite);
             idleTimer1 = null;
         }
 

@@ -73,14 +73,25 @@ namespace Mitano.Tests
             Directory.Delete(dir, true);
         }
 
-        // The idle pause reads the user's idle time through GetLastInputInfo, which off Windows is
-        // the stand-in from stubs/, on the clock of Environment.TickCount.
+        // An idle wait pauses the run until the user has been idle long enough; the idle time is read
+        // through GetLastInputInfo, which off Windows is the stand-in from stubs/, on the clock of
+        // Environment.TickCount.
         [Fact]
-        public void IdleTimeComesFromTheLastUserInput()
+        public void IdlePauseFollowsTheUsersIdleTime()
         {
-            // xunit runs a shadow copy of Tasks.exe, and Mono looks for the stand-in beside that copy.
-            var stub = "libwin32stub.so";
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, stub), Path.Combine(Path.GetDirectoryName(typeof(Project).Assembly.Location), stub), true);
+            var project = new Project();
+            project.Tasks.Add(new TaskProjectOptions { IdleWait = 1, IdleCheck = 1 });
+            var ended = new ManualResetEvent(false);
+            project.ProjectRunEnded += delegate { ended.Set(); };
+            project.RunTasks(RunMode.Batch);
+            for (int i = 0; i < 100 && !project.Paused; i++)
+                Thread.Sleep(50);
+            Assert.True(project.Paused);
+            Thread.Sleep(500);
+            project.Resume();
+            Assert.True(ended.WaitOne(10000));
+            Assert.Null(project.RunError);
+
             var native = typeof(Project).Assembly.GetType("Mitano.Model.NativeMethods");
             var infoType = native.GetNestedType("LASTINPUTINFO");
             var call = new object[] { Activator.CreateInstance(infoType) };
