@@ -90,6 +90,7 @@ namespace Mitano.Controls
             // 
             // comboBox1a
             // 
+            this.comboBox1a.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
             this.comboBox1a.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.taskSaveResultsBindingSource, "FileFormatDE", true));
             this.comboBox1a.FormattingEnabled = true;
             this.comboBox1a.Location = new System.Drawing.Point(125, 55);

@@ -95,7 +95,7 @@ namespace Mitano.Controls
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             string ext = "";
-            Model.FileFormat fmt = (Model.FileFormat)comboBox1a.SelectedItem;
+            Model.FileFormat fmt = (Model.FileFormat)((System.Collections.Generic.KeyValuePair<Enum, string>)comboBox1a.SelectedItem).Key;
             // Also returns when the selection already equals the task's format, e.g. right after
             // browsing set it, so the filename is not rewritten twice.
             if (ignore || fmt == task.FileFormat)    
@@ -113,8 +113,11 @@ namespace Mitano.Controls
                     ext = "xml";
                     break;
             }
-            // Swaps only the extension: out.csv with Xml selected becomes out.xml.
+            // Swaps only the extension: out.csv with Xml selected becomes out.xml. Both are set on
+            // the task directly, so the bindings must be told to reread it.
+            task.FileFormat = fmt;
             task.Filename = Path.ChangeExtension(task.Filename, ext);
+            taskSaveResultsBindingSource.ResetBindings(false);
             textBox1a.Invalidate();
             textBox1a.Focus();
             comboBox1a.Focus();
