@@ -139,6 +139,7 @@ namespace Mitano.WinHelper
             catch (Exception ex)
             {
                 log.Write(LogLevel.Error, string.Format("Could not open '{0}'", Filename), ex);
+                ExitCode = 1;
                 showError(string.Format("Could not open '{0}': {1}", Filename, ex.InnerException != null ? ex.InnerException.Message : ex.Message));
                 return false;
             }
