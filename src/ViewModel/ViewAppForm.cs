@@ -29,7 +29,9 @@ namespace Mitano.ViewModel {
 			if (DesignMode || Form == null) {
 				return;
 			}
-			this.FormStateLoad ();
+			// Restored on Load, after the form has scaled itself to its font, so that the restored
+			// size is not scaled again
+			this.Form.Load += delegate { this.FormStateLoad (); };
 			this.Form.ResizeEnd += new EventHandler (Form_ResizeEnd);
 			this.Form.FormClosing += new FormClosingEventHandler (Form_FormClosing);
 			this.Form.Shown += new EventHandler (Form_Shown);

@@ -96,7 +96,8 @@ namespace Mitano.ViewModel {
 			}
 
 			if (this.MRU.Files.Count > this.recentFilesMax) {
-				for (int i = this.MRU.Files.Count - 1; i > this.recentFilesMax; i--) {
+				for (int i = this.MRU.Files.Count - 1; i >= this.recentFilesMax; i--) {
+					this.MRU.Files.RemoveAt (i);
 					this.handler.Delete (i);
 				}
 			}
