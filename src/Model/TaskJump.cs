@@ -27,25 +27,6 @@ namespace Mitano.Model
             Conditions = new AppList<Condition>(this);
         }
 
-        // The condition list takes part in the task's edit, so that a cancelled edit restores it
-        public override void BeginEdit()
-        {
-            base.BeginEdit();
-            Conditions.BeginEdit();
-        }
-
-        public override void CancelEdit()
-        {
-            Conditions.CancelEdit();
-            base.CancelEdit();
-        }
-
-        public override void EndEdit()
-        {
-            Conditions.EndEdit();
-            base.EndEdit();
-        }
-
         public override int Run(Project Project)
         {
             succeeded = true;

@@ -66,6 +66,13 @@ namespace Mitano.Tests
             sleep.CancelEdit();
             Assert.Equal(5, sleep.Amount);
             Assert.Null(sleep.Name);
+
+            var folders = (TaskDefineFolders)Add(project, "Mitano.Model.TaskDefineFolders");
+            folders.Folders.Add("/a");
+            folders.BeginEdit();
+            folders.Folders.Add("/b");
+            folders.CancelEdit();
+            Assert.Equal(new[] { "/a" }, folders.Folders);
         }
 
         [Fact]
