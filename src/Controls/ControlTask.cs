@@ -23,6 +23,8 @@ namespace Mitano.Controls
         public virtual void BeginEdit(Task Task, bool IsWizard)
         {
             task = Task;
+            // Its own context binds this control's fields when it is not the first on its form (Mono)
+            BindingContext = new BindingContext();
             task.BeginEdit();
             taskBindingSource.DataSource = Task;
 

@@ -37,7 +37,6 @@ namespace Mitano.Controls
             this.buttonBrowse = new System.Windows.Forms.Button();
             this.listBox1 = new System.Windows.Forms.ListBox();
             this.buttonAdd = new System.Windows.Forms.Button();
-            this.buttonEdit = new System.Windows.Forms.Button();
             this.buttonRemove = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.taskDefineFoldersBindingSource)).BeginInit();
             this.panel3.SuspendLayout();
@@ -50,7 +49,6 @@ namespace Mitano.Controls
             // panel3
             // 
             this.panel3.Controls.Add(this.buttonRemove);
-            this.panel3.Controls.Add(this.buttonEdit);
             this.panel3.Controls.Add(this.buttonAdd);
             this.panel3.Controls.Add(this.listBox1);
             this.panel3.Controls.Add(this.buttonBrowse);
@@ -114,21 +112,10 @@ namespace Mitano.Controls
             this.buttonAdd.UseVisualStyleBackColor = true;
             this.buttonAdd.Click += new System.EventHandler(this.buttonAdd_Click);
             // 
-            // buttonEdit
-            // 
-            this.buttonEdit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonEdit.Location = new System.Drawing.Point(424, 58);
-            this.buttonEdit.Name = "buttonEdit";
-            this.buttonEdit.Size = new System.Drawing.Size(75, 23);
-            this.buttonEdit.TabIndex = 5;
-            this.buttonEdit.Text = "Change";
-            this.buttonEdit.UseVisualStyleBackColor = true;
-            this.buttonEdit.Click += new System.EventHandler(this.buttonEdit_Click);
-            // 
             // buttonRemove
             // 
             this.buttonRemove.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonRemove.Location = new System.Drawing.Point(424, 87);
+            this.buttonRemove.Location = new System.Drawing.Point(424, 58);
             this.buttonRemove.Name = "buttonRemove";
             this.buttonRemove.Size = new System.Drawing.Size(75, 23);
             this.buttonRemove.TabIndex = 6;
@@ -161,7 +148,6 @@ namespace Mitano.Controls
         private System.Windows.Forms.Button buttonBrowse;
         private System.Windows.Forms.ListBox listBox1;
         private System.Windows.Forms.Button buttonAdd;
-        private System.Windows.Forms.Button buttonEdit;
         private System.Windows.Forms.Button buttonRemove;
     }
 }

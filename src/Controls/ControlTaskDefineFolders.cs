@@ -5,8 +5,8 @@ using Mitano.Model;
 namespace Mitano.Controls
 {
     /// <summary>
-    /// Edits the folder list of a define-folders task: the folder in the text box is added, or
-    /// replaces the selected folder; selecting a folder puts it in the text box.
+    /// Edits the folder list of a define-folders task: the folder in the text box is added, the
+    /// selected one removed; selecting a folder puts it in the text box.
     /// </summary>
     [System.ComponentModel.ToolboxItem(false)]
     public partial class ControlTaskDefineFolders : ControlTask
@@ -51,13 +51,6 @@ namespace Mitano.Controls
                 return;
             task.Folders.Add(textBox1.Text);
             listBox1.SelectedIndex = task.Folders.Count - 1;
-        }
-
-        private void buttonEdit_Click(object sender, EventArgs e)
-        {
-            if (listBox1.SelectedIndex < 0 || textBox1.Text.Length == 0)
-                return;
-            task.Folders[listBox1.SelectedIndex] = textBox1.Text;
         }
 
         private void buttonRemove_Click(object sender, EventArgs e)

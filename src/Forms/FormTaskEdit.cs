@@ -45,7 +45,9 @@ namespace Mitano.Forms
 
         private void ok_Click(object sender, EventArgs e)
         {
-            ValidateChildren();
+            // Hidden fields (a wizard part's reference) are set by the wizard; Mono would check them too
+            if (!ValidateChildren(ValidationConstraints.Visible))
+                return;
             foreach (var task in tasks)
             {
                 try

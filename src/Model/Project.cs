@@ -269,6 +269,7 @@ namespace Mitano.Model
 
                 endTasks();
 
+                running = false;
                 if (ProjectRunEnded != null)
                     ProjectRunEnded(this, new EventArgs());
                 log.WriteFormat(LogLevel.Information, "Run of '{0}' completed", Filename);

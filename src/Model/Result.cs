@@ -37,14 +37,9 @@ namespace Mitano.Model
 		}
 	}
 
-	public class ResultFileDetails: Result
+	public class ResultFileDetails: ResultFile
 	{
 		#region XML properties
-		public String Filename
-		{
-			get; set;
-		}
-
 		public long Size
 		{
 			get; set;

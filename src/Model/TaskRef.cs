@@ -35,19 +35,8 @@ namespace Mitano.Model
             base.CollectionModified();
         }
 
-        [XmlAttribute]
-        public Guid Ref 
-        {
-            get { return id; }
-            set
-            {
-                if (id == value)
-                    return;
-                id = value;
-                MakeDirty();
-            }
-        }
-
+        // Before Ref: a cancelled edit copies the properties back in this order, and the copy,
+        // having no project, reads its RefTask as null
         [XmlIgnore]
         public Task RefTask 
         {
@@ -61,6 +50,19 @@ namespace Mitano.Model
             set
             {
                 Ref = value == null ? Guid.Empty : value.Id;
+            }
+        }
+
+        [XmlAttribute]
+        public Guid Ref 
+        {
+            get { return id; }
+            set
+            {
+                if (id == value)
+                    return;
+                id = value;
+                MakeDirty();
             }
         }
 

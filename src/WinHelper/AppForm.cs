@@ -131,6 +131,7 @@ namespace Mitano.WinHelper
         {
             try
             {
+                Filename = Path.GetFullPath(Filename);
                 var opened = Project.Open(Filename);
                 setProject(opened);
                 viewAppMRU1.AddFile(Filename);
@@ -372,7 +373,8 @@ namespace Mitano.WinHelper
 
         private void AppForm_Resize(object sender, EventArgs e)
         {
-            if (WindowState != FormWindowState.Minimized || !App.CurrentApp.Options.MinimizeToTray)
+            // Not while in the tray: Mono reads a window restored from it as minimized until it is shown
+            if (WindowState != FormWindowState.Minimized || !App.CurrentApp.Options.MinimizeToTray || notifyIcon1.Visible)
                 return;
             Hide();
             ShowNotifyWindow(true);

@@ -173,6 +173,21 @@ namespace Mitano.Tests
         }
 
         [Fact]
+        public void DetailedResultsStayFileResultsForTheOtherTasks()
+        {
+            file("src/a.txt", "a");
+            Directory.CreateDirectory(Path.Combine(dir, "d"));
+            var source = find("*.txt", "src");
+            var csv = Path.Combine(dir, "out.csv");
+            add(new TaskSaveResults { Filename = csv, FileFormat = FileFormat.Csv, Detailed = true }, source);
+            add(new TaskCopyFiles { Source = source, Destination = folders("d") });
+            MainWindowTests.Run(project, RunMode.Windows);
+            Assert.Null(project.RunError);
+            Assert.Contains("Size", File.ReadAllLines(csv)[0]);
+            Assert.True(File.Exists(Path.Combine(dir, "d", "a.txt")));
+        }
+
+        [Fact]
         public void ShowResultsInBatchTakesTheReferencedResults()
         {
             var source = folders("a");

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using Mitano.Forms;
 using Mitano.Model;
 using Mitano.WinHelper;
 using Xunit;
@@ -73,6 +75,12 @@ namespace Mitano.Tests
             folders.Folders.Add("/b");
             folders.CancelEdit();
             Assert.Equal(new[] { "/a" }, folders.Folders);
+
+            var find = (TaskFindFiles)Add(project, "Mitano.Model.TaskFindFiles");
+            find.RefTask = folders;
+            find.BeginEdit();
+            find.CancelEdit();
+            Assert.Same(folders, find.RefTask);
         }
 
         [Fact]
@@ -94,10 +102,14 @@ namespace Mitano.Tests
             Add(project, "Mitano.Model.TaskDefineFolders");
             var disabled = Add(project, "Mitano.Model.TaskDefineFolders");
             disabled.Enabled = false;
+            bool? runningAtEnd = null;
+            project.ProjectRunEnded += delegate { runningAtEnd = project.Running; };
             Run(project, RunMode.Windows);
             Assert.Equal("Completed", project.Tasks[0].Status);
             Assert.Equal(TaskRunStatus.Succeeded, project.Tasks[0].RunStatus);
+            Assert.Equal(0, disabled.RunCount);
             Assert.Null(project.RunError);
+            Assert.False(runningAtEnd);
         }
 
         [Fact]
@@ -122,18 +134,28 @@ namespace Mitano.Tests
         }
 
         [Fact]
-        public void WizardLinksTheTasksItCreates()
+        public void WizardLinksItsTasksAndTakesWhatIsTyped()
         {
-            var project = new Project();
             ConfigWizard wizard = App.Config.ConfigGroups[0].ConfigWizards[0];
-            using (var form = new Form())
+            List<Task> tasks;
+            using (var form = new FormTaskEdit())
             {
-                var tasks = wizard.AddControls(form, project);
-                Assert.Equal(3, tasks.Count);
-                Assert.True(((TaskTempFolders)tasks[0]).CurrentUserTemp);
-                Assert.Equal(tasks[0].Id, ((TaskRef)tasks[1]).Ref);
-                Assert.Equal(tasks[1].Id, ((TaskRef)tasks[2]).Ref);
+                form.Shown += delegate
+                {
+                    var find = form.Controls.Find("ControlTaskFindFiles", true)[0];
+                    var pattern = find.Controls.Find("textBox1", true)[0];
+                    Assert.Equal("*.tmp", pattern.Text);
+                    Assert.True(((CheckBox)find.Controls.Find("checkBox1", true)[0]).Checked);
+                    pattern.Text = "*.bak";
+                    ((Button)form.Controls.Find("ok", true)[0]).PerformClick();
+                };
+                Assert.Equal(DialogResult.OK, form.ShowDialog(null, wizard, new Project(), out tasks));
             }
+            Assert.Equal(3, tasks.Count);
+            Assert.True(((TaskTempFolders)tasks[0]).CurrentUserTemp);
+            Assert.Equal(tasks[0].Id, ((TaskRef)tasks[1]).Ref);
+            Assert.Equal("*.bak", ((TaskFindFiles)tasks[1]).Pattern);
+            Assert.Equal(tasks[1].Id, ((TaskRef)tasks[2]).Ref);
         }
 
         [Fact]
