@@ -29,9 +29,9 @@ namespace Mitano.Forms
             tasks = new List<Task> { Task };
             taskPanel.Controls.Add(control);
             control.BeginEdit(Task);
-            control.Dock = DockStyle.Fill;
             ClientSize = new Size(Math.Max(ClientSize.Width, control.Width + taskPanel.Padding.Horizontal),
                 control.Height + taskPanel.Padding.Vertical + panel1.Height);
+            control.Dock = DockStyle.Fill;
             return ShowDialog(Owner);
         }
 

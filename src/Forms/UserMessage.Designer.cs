@@ -77,6 +77,7 @@ namespace Mitano.Forms
             this.okButton.TabIndex = 0;
             this.okButton.Text = "OK";
             this.okButton.UseVisualStyleBackColor = true;
+            this.okButton.Click += new System.EventHandler(this.button_Click);
             // 
             // cancelButton
             // 
@@ -88,6 +89,7 @@ namespace Mitano.Forms
             this.cancelButton.TabIndex = 1;
             this.cancelButton.Text = "Cancel";
             this.cancelButton.UseVisualStyleBackColor = true;
+            this.cancelButton.Click += new System.EventHandler(this.button_Click);
             // 
             // timer1
             // 

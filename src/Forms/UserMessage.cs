@@ -81,6 +81,13 @@ namespace Mitano.Forms
                 timer1.Start();
         }
 
+        // A button's DialogResult closes a modal window only
+        private void button_Click(object sender, EventArgs e)
+        {
+            if (!Modal)
+                base.Close();
+        }
+
         private void timer1_Tick(object sender, EventArgs e)
         {
             secondsLeft--;
