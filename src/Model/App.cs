@@ -34,11 +34,8 @@ namespace Mitano.Model
             var config = StoreXml.Create<Config>(ConfigFile);
             config.Filename = ConfigFile;
             LogManager.manager = config.Logging;
-            // A log file named without a folder is kept beside the user's state file
+            // The log is kept beside the user's state file
             StoreXml.CreateFolder(Path.GetDirectoryName(StateFile));
-            foreach (var appender in config.Logging.Appenders)
-                if (appender is RollingFileAppender)
-                    ((RollingFileAppender)appender).LogFile = Path.Combine(Path.GetDirectoryName(StateFile), ((RollingFileAppender)appender).LogFile);
             return config;
         }
 

@@ -220,6 +220,11 @@ namespace Mitano.Model
             {
                 throw new System.Exception("Content of file unrecognized", e);
             }
+            finally
+            {
+                // Reading a config made its log setup the program's
+                LogManager.manager = Logging;
+            }
 
             var def_name = def.AddIn;
             if (String.IsNullOrEmpty(def_name))
@@ -360,6 +365,7 @@ namespace Mitano.Model
             var origFile = System.IO.Path.ChangeExtension(Filename, "xmlorig");
             if (!System.IO.File.Exists(origFile)) return;
             var origConfig = StoreXml.Create<Config>(origFile);
+            LogManager.manager = Logging;
 
             if (origConfig.Version <= Version) return;
 

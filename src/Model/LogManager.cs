@@ -476,6 +476,14 @@ namespace Mitano.Model
 
         private List<Type> classes;
 
+        /// <summary>
+        /// A LogFile without a folder is kept beside the user's state file.
+        /// </summary>
+        private string logFile
+        {
+            get { return Path.Combine(Path.GetDirectoryName(App.StateFile), LogFile); }
+        }
+
         public RollingFileAppender()
         {
             init();
@@ -506,10 +514,10 @@ namespace Mitano.Model
         private string getFilename(string append)
         {
             if (Rollover == LogRollover.None)
-                return LogFile;
+                return logFile;
 
             // insert the {0} for day format or a number
-            string filename = LogFile;
+            string filename = logFile;
             if (filename.IndexOf("{0}") < 0)
             {
                 int i = filename.LastIndexOf('.');
@@ -530,7 +538,7 @@ namespace Mitano.Model
                 case LogRollover.Execution:
                     return string.Format(filename, nextNumber(), append);
                 default:
-                    return LogFile; // won't happen
+                    return logFile; // won't happen
             }
         }
 
@@ -542,7 +550,7 @@ namespace Mitano.Model
         /// </summary>
         private int nextNumber()
         {
-            int i = LogFile.IndexOf("{0}");
+            int i = logFile.IndexOf("{0}");
             int max = 0;
             foreach (var f in matchingFiles())
             {
@@ -561,9 +569,9 @@ namespace Mitano.Model
         /// </summary>
         private string[] matchingFiles()
         {
-            int i = LogFile.IndexOf("{0}");
-            string dir = Path.GetDirectoryName(LogFile);
-            string fn = Path.GetFileName(LogFile.Replace("{0}", "*"));
+            int i = logFile.IndexOf("{0}");
+            string dir = Path.GetDirectoryName(logFile);
+            string fn = Path.GetFileName(logFile.Replace("{0}", "*"));
             return Directory.GetFiles(dir, fn);
         }
 

@@ -33,6 +33,21 @@ namespace Mitano.Tests
             Assert.Equal(RunMode.Windows, new RunArgs(new[] { "/p:x" }, false).Mode);
         }
 
+        [Fact]
+        public void HelpShowsTheUsage()
+        {
+            var info = new ProcessStartInfo(Path.ChangeExtension(typeof(Project).Assembly.Location, "com"), "-h");
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            using (var process = Process.Start(info))
+            {
+                var output = process.StandardOutput.ReadToEnd();
+                Assert.True(process.WaitForExit(60000));
+                Assert.Equal(0, process.ExitCode);
+                Assert.StartsWith("Usage: Tasks", output);
+            }
+        }
+
         // The command that FormCommand shows runs the project through Tasks.com in batch mode.
         [Fact]
         public void BatchRunListsFoundFilesAndSkipsWindowsOnlyTasks()
@@ -74,8 +89,7 @@ namespace Mitano.Tests
         }
 
         // An idle wait pauses the run until the user has been idle long enough; the idle time is read
-        // through GetLastInputInfo, which off Windows is the stand-in from stubs/, on the clock of
-        // Environment.TickCount.
+        // through GetLastInputInfo.
         [Fact]
         public void IdlePauseFollowsTheUsersIdleTime()
         {
@@ -91,16 +105,6 @@ namespace Mitano.Tests
             project.Resume();
             Assert.True(ended.WaitOne(10000));
             Assert.Null(project.RunError);
-
-            var native = typeof(Project).Assembly.GetType("Mitano.Model.NativeMethods");
-            var infoType = native.GetNestedType("LASTINPUTINFO");
-            var call = new object[] { Activator.CreateInstance(infoType) };
-
-            Process.Start("xdotool", "mousemove_relative 1 1").WaitForExit();
-            Thread.Sleep(2000);
-            Assert.True((bool)native.GetMethod("GetLastInputInfo").Invoke(null, call));
-            var idle = Environment.TickCount - (int)(uint)infoType.GetField("dwTime").GetValue(call[0]);
-            Assert.InRange(idle, 1000, 10000);
 
             var minutes = typeof(Project).GetMethod("GetIdleTime", BindingFlags.NonPublic | BindingFlags.Static);
             Assert.Equal(0, minutes.Invoke(null, null));

@@ -1,7 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using Mitano.Forms;
 using Mitano.Model;
 using Xunit;
 
@@ -53,6 +56,59 @@ namespace Mitano.Tests
             Assert.Equal(3, sleep.RunCount);
             Assert.Equal(3, jump.RunCount);
             Assert.Equal(1, after.RunCount);
+        }
+
+        [Fact]
+        public void PausedRunWaitsForResumeAndStopCancelsTheCurrentTask()
+        {
+            var project = new Project();
+            var sleep = add<TaskSleep>(project);
+            sleep.Amount = 1;
+            sleep.Units = TaskShortPeriod.Seconds;
+            var after = add<TaskSleep>(project);
+
+            project.RunTasks(RunMode.Windows);
+            Thread.Sleep(300);
+            Assert.True(project.Pause());
+            Thread.Sleep(1500);
+            Assert.Equal(0, after.RunCount);
+            Assert.True(project.Resume());
+            for (int i = 0; i < 100 && project.Running; i++) Thread.Sleep(50);
+            Assert.Equal(1, after.RunCount);
+
+            project.RunTasks(RunMode.Windows);
+            Thread.Sleep(300);
+            project.StopTasks();
+            Thread.Sleep(300);
+            Assert.False(project.Running);
+            Assert.Equal("Cancelled", sleep.Status);
+            Assert.Equal(0, after.RunCount);
+        }
+
+        [Fact]
+        public void MessageClosedByItsTimerGoesOnAndCancelStopsTheRun()
+        {
+            App.CurrentApp.UI = null;
+            var project = new Project();
+            var message = add<TaskShowMessage>(project);
+            message.MessageButtons = MessageButtons.OKCancel;
+            message.WaitSeconds = 1;
+            var after = add<TaskSleep>(project);
+            run(project);
+            Assert.Equal(1, after.RunCount);
+
+            message.WaitSeconds = null;
+            project.RunTasks(RunMode.Windows);
+            Form shown = null;
+            for (int i = 0; i < 100 && shown == null; i++)
+            {
+                Thread.Sleep(50);
+                shown = Application.OpenForms.OfType<UserMessage>().FirstOrDefault();
+            }
+            shown.Invoke(new MethodInvoker(((Button)shown.Controls.Find("cancelButton", true)[0]).PerformClick));
+            for (int i = 0; i < 100 && project.Running; i++) Thread.Sleep(50);
+            Assert.False(project.Running);
+            Assert.Equal(0, after.RunCount);
         }
 
         [Fact]

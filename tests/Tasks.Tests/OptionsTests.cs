@@ -1,10 +1,13 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Mitano.Common;
+using Mitano.Forms;
 using Mitano.Model;
 using Mitano.ViewModel;
+using Mitano.WinHelper;
 using Xunit;
 
 namespace Mitano.Tests
@@ -43,6 +46,7 @@ namespace Mitano.Tests
                 var files = config.ConfigGroups[0];
                 var configTask = files.ConfigTasks[files.ConfigTasks.Count - 1];
                 Assert.Equal("Extra", configTask.AddIn);
+                Assert.Same(config.Logging, LogManager.manager);
                 var project = new Project();
                 var task = Task.Create(configTask, project);
                 project.Tasks.Add(task);
@@ -78,17 +82,37 @@ namespace Mitano.Tests
         }
 
         [Fact]
-        public void OptionsAndRecentFilesAreKeptAcrossStarts()
+        public void StartOpensTheLastProjectWhenAsked()
         {
-            var state = new App();
-            state.Options.OpenLastProject = true;
-            state.MRU.Files.Add("/tmp/last.xml");
-            var file = Path.Combine(MainWindowTests.TempFolder(), "State.xml");
-            StoreXml.Save(state, file);
-            var loaded = StoreXml.Create<App>(file);
-            Assert.True(loaded.Options.OpenLastProject);
-            Assert.False(loaded.Options.MinimizeToTray);
-            Assert.Equal("/tmp/last.xml", loaded.MRU.LatestFile);
+            var file = Path.Combine(MainWindowTests.TempFolder(), "last.xml");
+            new Project().Save(file);
+            App.CurrentApp.MRU.Files.Insert(0, file);
+            App.CurrentApp.Options.OpenLastProject = true;
+            try
+            {
+                using (var form = new AppForm())
+                    Assert.Equal("last.xml - Tasks", form.Text);
+            }
+            finally
+            {
+                App.CurrentApp.Options.OpenLastProject = false;
+            }
+        }
+
+        [Fact]
+        public void WindowPlaceAndSizeAreGivenBackOnTheNextLoad()
+        {
+            using (var form = new FormTaskAdd())
+            {
+                form.Show();
+                form.Bounds = new Rectangle(50, 60, 400, 300);
+                form.Close();
+            }
+            using (var form = new FormTaskAdd())
+            {
+                form.Show();
+                Assert.Equal(new Rectangle(50, 60, 400, 300), form.Bounds);
+            }
         }
 
         [Fact]
