@@ -159,6 +159,24 @@ namespace Mitano.Tests
         }
 
         [Fact]
+        public void EditStaysOpenWhileAFieldFailsItsCheck()
+        {
+            var jump = Add(new Project(), "Mitano.Model.TaskJump");
+            var stayed = false;
+            using (var form = new FormTaskEdit())
+            {
+                form.Shown += delegate
+                {
+                    ((Button)form.Controls.Find("ok", true)[0]).PerformClick();
+                    stayed = form.DialogResult == DialogResult.None;
+                    ((Button)form.Controls.Find("cancel", true)[0]).PerformClick();
+                };
+                form.ShowDialog(null, jump);
+            }
+            Assert.True(stayed);
+        }
+
+        [Fact]
         public void MainWindowOpensTheProjectItIsGiven()
         {
             var project = new Project();
