@@ -34,7 +34,6 @@ namespace Mitano.Tests
             project.ProjectRunEnded += delegate { ended.Set(); };
             project.RunTasks(RunMode.Windows);
             Assert.True(ended.WaitOne(20000), "the run did not end");
-            while (project.Running) Thread.Sleep(10);
         }
 
         [Fact]
