@@ -13,7 +13,7 @@ namespace Mitano.Model
 	{
 		#region XML properties
 
-		public String Filename
+		public virtual String Filename
 		{
 			get; set;
 		}
@@ -40,6 +40,12 @@ namespace Mitano.Model
 	public class ResultFileDetails: ResultFile
 	{
 		#region XML properties
+		/// <summary>Declared again so that readers of the properties list it first.</summary>
+		public override String Filename
+		{
+			get; set;
+		}
+
 		public long Size
 		{
 			get; set;

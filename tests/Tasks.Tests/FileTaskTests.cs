@@ -183,7 +183,7 @@ namespace Mitano.Tests
             add(new TaskCopyFiles { Source = source, Destination = folders("d") });
             MainWindowTests.Run(project, RunMode.Windows);
             Assert.Null(project.RunError);
-            Assert.Contains("Size", File.ReadAllLines(csv)[0]);
+            Assert.StartsWith("Filename,Size,Created,Modified", File.ReadAllLines(csv)[0]);
             Assert.True(File.Exists(Path.Combine(dir, "d", "a.txt")));
         }
 
