@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Mitano.Common;
 using Mitano.Model;
 using Xunit;
@@ -192,10 +191,7 @@ namespace Mitano.Tests
         {
             var source = folders("a");
             var task = add(new TaskShowResults(), source);
-            var ended = new ManualResetEvent(false);
-            project.ProjectRunEnded += (s, e) => ended.Set();
-            project.RunTasks(RunMode.Batch);
-            Assert.True(ended.WaitOne(10000));
+            MainWindowTests.Run(project, RunMode.Batch);
             Assert.Same(source.Results, task.Results);
             Assert.Single(task.Results);
         }

@@ -28,14 +28,6 @@ namespace Mitano.Tests
             return c;
         }
 
-        static void run(Project project)
-        {
-            var ended = new ManualResetEvent(false);
-            project.ProjectRunEnded += delegate { ended.Set(); };
-            project.RunTasks(RunMode.Windows);
-            Assert.True(ended.WaitOne(20000), "the run did not end");
-        }
-
         [Fact]
         public void JumpLoopStopsQuietlyAtTheFailsafe()
         {
@@ -50,7 +42,7 @@ namespace Mitano.Tests
             var after = add<TaskSleep>(project);
 
             Assert.Equal("Jump to task 2, if task 2 succeeded", jump.DefaultName);
-            run(project);
+            MainWindowTests.Run(project, RunMode.Windows);
 
             Assert.Equal(3, sleep.RunCount);
             Assert.Equal(3, jump.RunCount);
@@ -93,7 +85,7 @@ namespace Mitano.Tests
             message.MessageButtons = MessageButtons.OKCancel;
             message.WaitSeconds = 1;
             var after = add<TaskSleep>(project);
-            run(project);
+            MainWindowTests.Run(project, RunMode.Windows);
             Assert.Equal(1, after.RunCount);
 
             message.WaitSeconds = null;
@@ -119,7 +111,7 @@ namespace Mitano.Tests
             disable.RefTask = sleep;
             disable.EnableTask = false;
 
-            run(project);
+            MainWindowTests.Run(project, RunMode.Windows);
 
             Assert.Equal(1, disable.RunCount);
             Assert.Equal(0, sleep.RunCount);
@@ -134,7 +126,7 @@ namespace Mitano.Tests
             sleep.Units = TaskShortPeriod.Seconds;
 
             var watch = Stopwatch.StartNew();
-            run(project);
+            MainWindowTests.Run(project, RunMode.Windows);
 
             Assert.True(watch.ElapsedMilliseconds >= 1000);
             Assert.Equal("Finished", sleep.Status);
@@ -150,7 +142,7 @@ namespace Mitano.Tests
             process.Arguments = "-c \"sleep 1; echo x > " + file + "\"";
             process.WaitForFinish = true;
 
-            run(project);
+            MainWindowTests.Run(project, RunMode.Windows);
 
             Assert.Equal("x", File.ReadAllText(file).Trim());
             File.Delete(file);
@@ -165,7 +157,7 @@ namespace Mitano.Tests
             print.Action = ScreenPrintAction.SaveToFile;
             print.Filename = file;
 
-            run(project);
+            MainWindowTests.Run(project, RunMode.Windows);
 
             Assert.Equal(TaskRunStatus.Succeeded, print.RunStatus);
             Assert.Equal(file, ((ResultFile)print.Results[0]).Filename);

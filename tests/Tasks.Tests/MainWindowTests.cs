@@ -21,9 +21,10 @@ namespace Mitano.Tests
 
         internal static void Run(Project Project, RunMode Mode)
         {
+            var ended = new ManualResetEvent(false);
+            Project.ProjectRunEnded += delegate { ended.Set(); };
             Project.RunTasks(Mode);
-            for (int i = 0; i < 600 && (i < 2 || Project.Running); i++)
-                Thread.Sleep(50);
+            Assert.True(ended.WaitOne(20000), "the run did not end");
         }
 
         internal static string TempFolder()
