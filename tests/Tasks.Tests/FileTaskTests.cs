@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Mitano.Common;
+using Mitano.Forms;
 using Mitano.Model;
 using Xunit;
 
@@ -169,6 +171,27 @@ namespace Mitano.Tests
             add(new TaskSaveResults { Filename = csv, FileFormat = FileFormat.Csv }, folders("a"));
             run();
             Assert.Equal(new[] { "Folder", Path.Combine(dir, "a") }, File.ReadAllLines(csv));
+        }
+
+        [Fact]
+        public void PickingASaveFormatRewritesTheExtension()
+        {
+            var task = add(new TaskSaveResults { Filename = Path.Combine(dir, "out.csv"), FileFormat = FileFormat.Csv }, folders("a"));
+            string shown = null;
+            using (var form = new FormTaskEdit())
+            {
+                form.Shown += delegate
+                {
+                    var combo = (ComboBox)form.Controls.Find("comboBox1a", true)[0];
+                    combo.SelectedIndex = combo.FindStringExact("XML");
+                    shown = form.Controls.Find("textBox1a", true)[0].Text;
+                    ((Button)form.Controls.Find("ok", true)[0]).PerformClick();
+                };
+                Assert.Equal(DialogResult.OK, form.ShowDialog(null, task));
+            }
+            Assert.Equal(Path.Combine(dir, "out.xml"), shown);
+            Assert.Equal(Path.Combine(dir, "out.xml"), task.Filename);
+            Assert.Equal(FileFormat.Xml, task.FileFormat);
         }
 
         [Fact]
