@@ -89,7 +89,7 @@ namespace Mitano.Model
 		{
 			get
 			{
-				return RefTask.RunStatus == runStatus;
+				return RefTask != null && RefTask.RunStatus == runStatus;
 			}
 		}
 

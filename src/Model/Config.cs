@@ -234,6 +234,7 @@ namespace Mitano.Model
             {
                 setAddIn(configGroup, def_name);
             }
+            foreach (ConfigCondition configCondition in def.ConfigConditions) configCondition.AddIn = def_name;
 
             Merge(def, def_name);
 

@@ -63,7 +63,7 @@ namespace Mitano.Model
             get { return parameter.Get(); }
             set
             {
-                if (parameter.Equals(value))
+                if (Equals(parameter.Get(), value))
                     return;
 
                 parameter.Set(value);
@@ -83,7 +83,7 @@ namespace Mitano.Model
             get { return parameter.GetString(); }
             set
             {
-                if (parameter.Equals(value))
+                if (parameter.GetString() == value)
                     return;
 
                 parameter.SetString(value);

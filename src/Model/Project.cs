@@ -97,6 +97,7 @@ namespace Mitano.Model
 
         public void RunTasks(RunMode Mode)
         {
+            PropertyChanged -= new PropertyChangedEventHandler(Project_PropertyChanged);
             PropertyChanged += new PropertyChangedEventHandler(Project_PropertyChanged);
 
             ctx = SynchronizationContext.Current;
@@ -259,7 +260,10 @@ namespace Mitano.Model
                         setStatus(currentTask);
 
                     if (NextTaskNumber == -3)
+                    {
                         Application.Exit();
+                        break;
+                    }
                     else if (NextTaskNumber == -2)
                         break; //User exited
                     else if (NextTaskNumber == -1)
@@ -276,6 +280,7 @@ namespace Mitano.Model
             }
             catch (ThreadAbortException)
             {
+                idleOnlyRemove();
                 if (currentTask != null)
                     currentTask.Status = "Cancelled";
             }
@@ -382,7 +387,7 @@ namespace Mitano.Model
             foreach (Task task in Tasks)
                 if (task is IHasParameters)
                     foreach (Parameter param in (task as IHasParameters).Parameters)
-                        if (param.Name.Equals(Name, StringComparison.InvariantCultureIgnoreCase))
+                        if (string.Equals(param.Name, Name, StringComparison.InvariantCultureIgnoreCase))
                             return param;
             return null;
         }
@@ -467,6 +472,7 @@ namespace Mitano.Model
             if (idleTimer1 == null)
                 return;
             idleTimer1.Change(Timeout.Infinite, Timeout.Infinite);
+            idleTimer1.Dispose();
             idleTimer1 = null;
         }
 

@@ -202,6 +202,16 @@ namespace Mitano.Tests
             Assert.Equal(1, jump.Run(project));
         }
 
+        [Fact]
+        public void JumpConditionWithoutItsTaskFails()
+        {
+            var project = new Project();
+            var jump = add<TaskJump>(project);
+            jump.RefTask = add<TaskSleep>(project);
+            condition(jump, null, TaskRunStatus.Undefined);
+            Assert.Equal(-1, jump.Run(project));
+        }
+
         [Theory]
         [InlineData(MessageButtons.OK, null, false, RunMode.Windows, true)]
         [InlineData(MessageButtons.None, 5, false, RunMode.Windows, true)]

@@ -126,6 +126,22 @@ namespace Mitano.Tests
             Assert.Equal(TaskRunStatus.Undefined, after.RunStatus);
         }
 
+        class TaskThatExits : TaskNull
+        {
+            public override int Run(Project Project) { return -3; }
+        }
+
+        [Fact]
+        public void TaskThatExitsEndsTheRunWithoutError()
+        {
+            var project = new Project();
+            project.Tasks.Add(new TaskThatExits());
+            var after = Add(project, "Mitano.Model.TaskDefineFolders");
+            Run(project, RunMode.Windows);
+            Assert.Null(project.RunError);
+            Assert.Equal(0, after.RunCount);
+        }
+
         [Fact]
         public void CommandLineRunsTheSavedProjectInBatch()
         {

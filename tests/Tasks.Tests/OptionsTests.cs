@@ -21,6 +21,12 @@ namespace Mitano.Tests
         public override Type ResultType { get { return null; } }
     }
 
+    public class ConditionFromAddIn : Condition
+    {
+        public override Control GetControl() { return null; }
+        public override bool Passes { get { return true; } }
+    }
+
     public class OptionsTests
     {
         static string addInDefinition(string Folder, string Name)
@@ -31,7 +37,8 @@ namespace Mitano.Tests
                 "<ConfigGroups><ConfigGroup Name=\"Files\"><ConfigTasks>" +
                 "<ConfigTask Name=\"From add-in\" Class=\"Mitano.Tests.TaskFromAddIn\" /></ConfigTasks></ConfigGroup>" +
                 "<ConfigGroup Name=\"" + Name + " group\"><ConfigTasks><ConfigTask Name=\"Other\" Class=\"Mitano.Tests.TaskFromAddIn\" />" +
-                "</ConfigTasks></ConfigGroup></ConfigGroups></RalneLor.ConfigAddInDef>");
+                "</ConfigTasks></ConfigGroup></ConfigGroups><ConfigConditions>" +
+                "<ConfigCondition Name=\"From add-in\" Class=\"Mitano.Tests.ConditionFromAddIn\" /></ConfigConditions></RalneLor.ConfigAddInDef>");
             return file;
         }
 
@@ -47,6 +54,8 @@ namespace Mitano.Tests
                 var configTask = files.ConfigTasks[files.ConfigTasks.Count - 1];
                 Assert.Equal("Extra", configTask.AddIn);
                 Assert.Same(config.Logging, LogManager.manager);
+                Assert.Equal("Extra", config.ConfigConditions[config.ConfigConditions.Count - 1].AddIn);
+                Assert.Contains(typeof(ConditionFromAddIn), config.Types);
                 var project = new Project();
                 var task = Task.Create(configTask, project);
                 project.Tasks.Add(task);
@@ -68,6 +77,7 @@ namespace Mitano.Tests
             }
             Assert.Empty(config.ConfigAddIns);
             Assert.DoesNotContain(typeof(TaskFromAddIn), config.Types);
+            Assert.Single(config.ConfigConditions);
             Assert.Equal(3, config.ConfigGroups.Count);
         }
 
