@@ -140,9 +140,12 @@ namespace Mitano.Model
 
             if (process.Start() && waitForFinish)
             {
-                if (!string.IsNullOrEmpty(waitMessage)) new Forms.UserMessage().Show(Project, waitMessage, MessageButtons.OK, null);
+                Forms.UserMessage message = null;
+                if (!string.IsNullOrEmpty(waitMessage)) (message = new Forms.UserMessage()).Show(Project, waitMessage, MessageButtons.OK, null);
                 process.WaitForExit();
+                if (message != null && !message.IsDisposed) message.Close();
             }
+            process.Dispose();
             return -1;
         }
     }

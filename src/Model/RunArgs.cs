@@ -46,9 +46,12 @@ namespace Mitano.Model
                 // Only the first two characters matter, so /run and -r both set Run, and /close
                 // and /c both set CloseAfterRun. Unknown switch letters are ignored.
                 // An existing file is never a switch: on Linux its absolute path starts with /
+                // An empty argument is ignored, and so is a lone / or -.
+                if (arg.Length == 0)
+                    continue;
                 if (isSwitch(arg[0]) && !File.Exists(arg))
                 {
-                    switch (char.ToLower(arg[1]))
+                    switch (arg.Length > 1 ? char.ToLower(arg[1]) : ' ')
                     {
                         case 'q':   // quiet
                             break;
@@ -63,10 +66,12 @@ namespace Mitano.Model
                             // The pid starts after the switch letter and one separator character,
                             // e.g. /p:1234 gives 1234. Anything unparsable leaves 0, and the
                             // switch is then ignored.
-                            int.TryParse(arg.Substring(3), out pid);
+                            int.TryParse(arg.Length > 3 ? arg.Substring(3) : "", out pid);
                             if (pid == 0)
                                 break;      // ignore and chug along
-                            Process parent = Process.GetProcessById(pid);
+                            Process parent;
+                            try { parent = Process.GetProcessById(pid); }
+                            catch (ArgumentException) { break; }    // no such process: ignore
                             // Validated by comparing the parent's process name plus .exe with this
                             // assembly's file name, ignoring case.
                             bool lh = parent != null && Path.ChangeExtension(parent.ProcessName, "exe").Equals(
