@@ -387,6 +387,8 @@ namespace Mitano.Common
 
             MethodInfo getMethod = pi.GetGetMethod();
             MethodInfo setMethod = pi.GetSetMethod();
+            if (setMethod == null)
+                return;
 
             // Convert the value
             object[] arguments = new object[1] { convertValue(Value, getMethod.ReturnType) };

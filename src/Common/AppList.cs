@@ -12,8 +12,11 @@ namespace Mitano.Common
         AppList<T> copy;
         private bool isSorted;
         private ListSortDirection sortDirection;
+        [NonSerialized]
         private PropertyDescriptor sortProperty;
+        [NonSerialized]
         private SynchronizationContext ctx;
+        [NonSerialized]
         private int thread;
         bool allowSorting = true;
         [System.ComponentModel.DefaultValue(true)]
@@ -189,6 +192,7 @@ namespace Mitano.Common
             }
             IsEditing = false;
             IsDirty = WasDirty;
+            ResetBindings();
         }
 
         // mark edits end and discard copy
@@ -215,6 +219,8 @@ namespace Mitano.Common
         {
             sortDirection = ListSortDirection.Ascending;
             sortProperty = null;
+            isSorted = false;
+            OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
         }
 
         protected override void ApplySortCore(PropertyDescriptor prop,
@@ -312,7 +318,7 @@ namespace Mitano.Common
             {
                 foreach (T item in this)
                 {
-                    if (item.ToString().Equals(Name, StringComparison.InvariantCultureIgnoreCase))
+                    if (item != null && item.ToString().Equals(Name, StringComparison.InvariantCultureIgnoreCase))
                         return item;
                 }
                 return null;
@@ -458,8 +464,16 @@ namespace Mitano.Common
 
         public virtual void RemoveRange(List<T> collection)
         {
-            for (int x = 0; x < collection.Count; x++)
-                RemoveInternal(collection[x]);
+            bool removed = false;
+            lock (syncRoot)
+                for (int x = 0; x < collection.Count; x++)
+                    removed |= RemoveInternal(collection[x]);
+
+            if (removed)
+            {
+                MakeDirty();
+                OnRangeRemoved(EventArgs.Empty);
+            }
         }
 
         public void SuppressEvents()
@@ -673,6 +687,7 @@ namespace Mitano.Common
         {
             if (!(array is T[]))
             {
+                ((System.Collections.ICollection)Items).CopyTo(array, index);
                 return;
             }
             CopyTo((T[])array, index);

@@ -151,10 +151,15 @@ namespace Mitano.Common
             {
                 return false;
             }
-            // Null counts as an empty string before the length check; with MaxLength 5, "abcdef"
-            // fails and "abc" passes, while a non-string value makes the cast throw.
+            // Null counts as an empty string before the length checks; with MaxLength 5, "abcdef"
+            // fails and "abc" passes, with MinLength 3, "ab" fails and an empty value passes only
+            // when Optional, while a non-string value makes the cast throw.
             string valueString = (value==null) ? "" : (string)value;
             if (MaxLength != null && valueString.Length > (int)MaxLength)
+            {
+                return false;
+            }
+            if (MinLength != null && valueString.Length < (int)MinLength && (valueString.Length > 0 || !Optional))
             {
                 return false;
             }

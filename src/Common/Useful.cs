@@ -45,6 +45,8 @@ namespace Mitano.Common
 					return string.Format(DisplayFormat, Value1.Substring(i), Value2.Substring(i));
 				}
 			}
+			if (Value1.Length != Value2.Length)
+				return string.Format(DisplayFormat, Value1.Substring(max), Value2.Substring(max));
 			return "Confused";
 		}
 
@@ -55,7 +57,7 @@ namespace Mitano.Common
 
 		public static string StandarizeString(string Value)
 		{
-			Regex wsReg = new Regex("\\s*", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+			Regex wsReg = new Regex("\\s+", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 			return wsReg.Replace(Value.ToLower(), " ");
 		}
 
@@ -132,7 +134,7 @@ namespace Mitano.Common
 
 		public static IList EnumerableToList(IEnumerable Items, IList List)
 		{
-			List<object> l = new List<object>();
+			IList l = List ?? new List<object>();
 			foreach (object o in Items)
 				l.Add(o);
 			return l;
@@ -199,10 +201,12 @@ namespace Mitano.Common
 		public static string CreateFolder(string Name)
 		{
 			if (Name.StartsWith("file:", StringComparison.InvariantCultureIgnoreCase))
-				Name = Name.Substring(6);
+				Name = Name.Substring(5);
 			if (Directory.Exists(Name))
 				return Name;
-			CreateFolder(Path.GetDirectoryName(Name));
+			string parent = Path.GetDirectoryName(Name);
+			if (!string.IsNullOrEmpty(parent))
+				CreateFolder(parent);
 			Directory.CreateDirectory(Name);
 			return Name;
 		}
