@@ -63,6 +63,8 @@ namespace Mitano.ViewModel
 
         public void SaveWindowState(Form Form)
         {
+            // A minimized form keeps the state it had before, so that the next start is not minimized
+            if (Form.WindowState == FormWindowState.Minimized) return;
             WindowState = Form.WindowState;
             if (Form.WindowState != FormWindowState.Normal) return;
             Top = Form.Top;

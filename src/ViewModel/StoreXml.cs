@@ -84,6 +84,7 @@ namespace Mitano.ViewModel
         {
             if (Object == null)
             {
+                Writer.Close();
                 return;
             }
             else
@@ -101,9 +102,9 @@ namespace Mitano.ViewModel
             }
         }
         /// <summary>
-        /// After dropping a leading "file:" prefix, returns at once if the directory exists;
-        /// otherwise it recurses on the parent first, so a whole missing path is created from the
-        /// top down.
+        /// After dropping a leading "file:" prefix, returns at once if the directory exists or the
+        /// name is empty (the current folder, parent of a single relative segment); otherwise it
+        /// recurses on the parent first, so a whole missing path is created from the top down.
         /// </summary>
         public static string CreateFolder(string Name)
         {
@@ -112,7 +113,7 @@ namespace Mitano.ViewModel
                 Name = Name.Substring(6);
             }
 
-            if (Directory.Exists(Name))
+            if (Name.Length == 0 || Directory.Exists(Name))
             {
                 return Name;
             }

@@ -34,7 +34,7 @@ namespace Mitano.ViewModel
         {
             if (destinationType == typeof(InstanceDescriptor))
             {
-                ConstructorInfo ctor = typeof(Control).GetType().GetConstructor(Type.EmptyTypes);
+                ConstructorInfo ctor = typeof(ViewAppControl).GetConstructor(Type.EmptyTypes);
                 return new InstanceDescriptor(ctor, null, false);
             }
             return base.ConvertTo(context, culture, value, destinationType);

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.ComponentModel.Design.Serialization;
 using System.Drawing;
 using System.IO;
 using System.Threading;
@@ -162,6 +165,56 @@ namespace Mitano.Tests
             checker.AppNewVersionAvailable += e => told.Set();
             checker.CheckForNewVersion();
             Assert.Equal(Told, told.WaitOne(3000));
+        }
+
+        [Fact]
+        public void RecentFilesKeepAtMostTheirMaximum()
+        {
+            var files = App.CurrentApp.MRU.Files;
+            var kept = new List<string>(files);
+            files.Clear();
+            try
+            {
+                var menu = new ToolStripMenuItem();
+                var mru = new ViewAppMRU { RecentFilesMax = 2, Destination = menu };
+                foreach (var name in new[] { "a.xml", "b.xml", "c.xml" })
+                    mru.AddFile(name);
+                Assert.Equal(new[] { "c.xml", "b.xml" }, files);
+                Assert.Equal(2, menu.DropDownItems.Count);
+            }
+            finally
+            {
+                files.Clear();
+                kept.ForEach(files.Add);
+            }
+        }
+
+        [Fact]
+        public void WindowClosedMinimizedIsGivenBackAsBefore()
+        {
+            var state = new FormState();
+            using (var form = new Form { Bounds = new Rectangle(50, 60, 400, 300) })
+            {
+                state.SaveWindowState(form);
+                form.WindowState = FormWindowState.Minimized;
+                state.SaveWindowState(form);
+            }
+            using (var form = new Form())
+            {
+                state.RestoreWindowState(form, true);
+                Assert.Equal(FormWindowState.Normal, form.WindowState);
+                Assert.Equal(new Rectangle(50, 60, 400, 300), form.Bounds);
+            }
+        }
+
+        [Fact]
+        public void ControlConverterDescribesANewViewAppControl()
+        {
+            var converter = TypeDescriptor.GetConverter(typeof(ViewAppControl));
+            Assert.True(converter.CanConvertTo(typeof(InstanceDescriptor)));
+            var descriptor = (InstanceDescriptor)converter.ConvertTo(new ViewAppControl(), typeof(InstanceDescriptor));
+            Assert.IsType<ViewAppControl>(descriptor.Invoke());
+            Assert.False(descriptor.IsComplete);
         }
     }
 }
