@@ -110,7 +110,7 @@ namespace Mitano.ViewModel
         {
             if (Name.StartsWith("file:", StringComparison.InvariantCultureIgnoreCase))
             {
-                Name = Name.Substring(6);
+                Name = Name.Substring(5);
             }
 
             if (Name.Length == 0 || Directory.Exists(Name))
