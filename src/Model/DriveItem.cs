@@ -37,7 +37,7 @@ namespace Mitano.Model
 		public static IEnumerable<DriveItem> CurrentDevices {
 			get {
 				foreach (var item in DriveInfo.GetDrives()) {
-					if (item.DriveType == DriveType.Removable)
+					if (item.DriveType == DriveType.Removable && item.IsReady)
 						yield return new DriveItem(item);
 				}
 			}

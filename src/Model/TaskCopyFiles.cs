@@ -14,6 +14,7 @@ namespace Mitano.Model
         Guid refSource;
         Guid refDestination;
         FileCondition fileCondition;
+        BackupType backupType;
         string backupFolder;
 
         public override Type ResultType
@@ -78,7 +79,17 @@ namespace Mitano.Model
         }
 
         [XmlAttribute]
-        public BackupType BackupType { get; set; }
+        public BackupType BackupType
+        {
+            get { return backupType; }
+            set
+            {
+                if (backupType == value)
+                    return;
+                backupType = value;
+                MakeDirty();
+            }
+        }
 
         [XmlAttribute]
         public string BackupFolder
@@ -168,7 +179,7 @@ namespace Mitano.Model
                     filename = insertDateTime(filename, "yyyy-MM-dd");
                     break;
                 case Model.BackupType.CopyWithDateTime:
-                    filename = insertDateTime(filename, "yyyy-MM-dd hh.mm");
+                    filename = insertDateTime(filename, "yyyy-MM-dd HH.mm");
                     break;
             }
 

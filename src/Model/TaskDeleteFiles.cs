@@ -35,6 +35,7 @@ namespace Mitano.Model
         {
             succeeded = false;
             deleted = failed = progress = 0;
+            Results.Clear();
             var counter = 0;
 
             if (RefTask == null)

@@ -363,11 +363,11 @@ namespace Mitano.Model
 
 			if (minSize.HasValue || maxSize.HasValue)
 			{
-				int Factor = (int)Math.Pow(2, (int)SizeUnits);
+				long Factor = (long)Math.Pow(2, (int)SizeUnits);
 
 				Result.Add(new CheckLong(CheckType.Size,
-					(minSize.HasValue ? minSize.Value * Factor : (int?)null),
-					(maxSize.HasValue ? maxSize.Value * Factor : (int?)null)));
+					(minSize.HasValue ? minSize.Value * Factor : (long?)null),
+					(maxSize.HasValue ? maxSize.Value * Factor : (long?)null)));
 			}
 
 			if (!String.IsNullOrEmpty(Content))
@@ -526,7 +526,7 @@ namespace Mitano.Model
 
 			using (StreamReader SR = new StreamReader(Filename))
 			{
-				if ((Length = SR.Read(Buf, 0, Blocksize)) < Blocksize)
+				if ((Length = SR.Read(Buf, 0, Blocksize)) < Blocksize || SR.Peek() < 0)
 				{
 					// Only one pass
 					asString = new String(Buf, 0, Length);

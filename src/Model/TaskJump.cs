@@ -76,7 +76,7 @@ namespace Mitano.Model
                 return;
             }
 
-            if (FirstCondition != null)
+            if (EnabledConditions == 1)
             {
                 defaultName = string.Format("Jump to task {0}, {1}", RefTask.Number, FirstCondition.Description);
                 return;
@@ -84,13 +84,13 @@ namespace Mitano.Model
 
             var cond = "Jump to task {0}";
             if (JumpCondition == JumpCondition.AllFail)
-                cond += string.Format(", if all {0} conditions fail");
+                cond += ", if all {1} conditions fail";
             else if (JumpCondition == JumpCondition.AllPass)
-                cond += string.Format(", if all {0} conditions pass");
+                cond += ", if all {1} conditions pass";
             else if (JumpCondition == JumpCondition.AnyFail)
-                cond += string.Format(", if any of the {0} conditions fail");
+                cond += ", if any of the {1} conditions fail";
             else if (JumpCondition == JumpCondition.AnyPass)
-                cond += string.Format(", if any of the {0} conditions pass");
+                cond += ", if any of the {1} conditions pass";
 
             defaultName = string.Format(cond, RefTask.Number, EnabledConditions);
         }

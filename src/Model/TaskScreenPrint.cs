@@ -41,11 +41,13 @@ namespace Mitano.Model
 
                     // The rectangle that covers the whole screen
                     Rectangle bounds = Screen.PrimaryScreen.Bounds;
-                    Bitmap image = new Bitmap(bounds.Width, bounds.Height, PixelFormat.Format32bppArgb);
-                    Graphics graphics = Graphics.FromImage(image);
-                    graphics.CopyFromScreen(bounds.X, bounds.Y, 0, 0, bounds.Size, CopyPixelOperation.SourceCopy);
+                    using (Bitmap image = new Bitmap(bounds.Width, bounds.Height, PixelFormat.Format32bppArgb))
+                    using (Graphics graphics = Graphics.FromImage(image))
+                    {
+                        graphics.CopyFromScreen(bounds.X, bounds.Y, 0, 0, bounds.Size, CopyPixelOperation.SourceCopy);
 
-                    handleAction(image);
+                        handleAction(image);
+                    }
 
                     succeeded = true;
                 }
@@ -68,7 +70,9 @@ namespace Mitano.Model
             switch (Action)
             {
                 case ScreenPrintAction.SaveToTempFile:
-                    String temp = Path.ChangeExtension(Path.GetTempFileName(), "bmp");
+                    String tmp = Path.GetTempFileName();
+                    String temp = Path.ChangeExtension(tmp, "bmp");
+                    File.Delete(tmp);
                     Results.Add(new ResultFile(temp));
                     img.Save(temp, ImageFormat.Bmp);
                     break;

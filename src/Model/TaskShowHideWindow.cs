@@ -1,6 +1,6 @@
 /*
  * Shows, hides or changes the main window of other running processes through the Win32 ShowWindow
- * call. Run scans every process and matches it by start-info file name or by window-title prefix.
+ * call. Run scans every process and matches it by program file name or by window-title prefix.
  * adjustWindow then applies the configured ShowHideType. Hiding to the task bar also registers the
  * window with the app's UI, so that a menu item can restore it later through handler. Each setter
  * marks the task dirty only when the value really changes.
@@ -103,7 +103,7 @@ namespace Mitano.Model
             {
                 Boolean success = false;
                 if (!String.IsNullOrEmpty(Filename) &&
-                    process.StartInfo.FileName.Equals(Filename, StringComparison.InvariantCultureIgnoreCase))
+                    process.ProcessName.Equals(System.IO.Path.GetFileNameWithoutExtension(Filename), StringComparison.InvariantCultureIgnoreCase))
                 {
                     success = adjustWindow(process);
                 }

@@ -61,7 +61,7 @@ namespace Mitano.Model
 			String Sample = @"\" + System.Environment.GetEnvironmentVariable("USERNAME") + @"\";
 			String SampleFolder = System.IO.Path.GetTempPath().Replace(Sample, @"\*\");
 
-			foreach (String DirFullName in System.IO.Directory.GetDirectories(System.Environment.GetEnvironmentVariable("ALLUSERSPROFILE") + @"\.."))
+			foreach (String DirFullName in System.IO.Directory.GetDirectories(System.Environment.GetEnvironmentVariable("USERPROFILE") + @"\.."))
 			{
 				Results.Add(new ResultFolder(SampleFolder.Replace("*", System.IO.Path.GetFileName(DirFullName))));
 			}

@@ -82,6 +82,25 @@ namespace Mitano.Tests
             var task = add(new TaskTempFolders { CurrentUserTemp = true });
             run();
             Assert.Equal(Path.GetTempPath(), ((ResultFolder)Assert.Single(task.Results)).Folder);
+
+            // All users: one folder for each profile beside the user's own, not for each folder beside
+            // the all-users profile (C:\ProgramData sits at the drive root).
+            var saved = new[] { "USERPROFILE", "ALLUSERSPROFILE" }.Select(Environment.GetEnvironmentVariable).ToArray();
+            foreach (var name in new[] { "Users/me", "Users/other", "ProgramData", "Windows" })
+                Directory.CreateDirectory(Path.Combine(dir, name));
+            Environment.SetEnvironmentVariable("USERPROFILE", Path.Combine(dir, "Users", "me"));
+            Environment.SetEnvironmentVariable("ALLUSERSPROFILE", Path.Combine(dir, "ProgramData"));
+            try
+            {
+                task.AllUsersTemp = true;
+                run();
+                Assert.Equal(2, task.Results.Count);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("USERPROFILE", saved[0]);
+                Environment.SetEnvironmentVariable("ALLUSERSPROFILE", saved[1]);
+            }
         }
 
         [Fact]
@@ -134,6 +153,9 @@ namespace Mitano.Tests
             run();
             Assert.False(File.Exists(a));
             Assert.Equal("Deleted 1 files", task.Status);
+            file("a.txt", "a");
+            run();
+            Assert.Single(task.Results);
         }
 
         [Fact]
@@ -231,6 +253,12 @@ namespace Mitano.Tests
             task.SizeUnits = SizeUnit.Kilobytes;
             run();
             Assert.Equal(new[] { "big.txt" }, names(task));
+
+            task.MinSize = null;
+            task.MaxSize = 4;
+            task.SizeUnits = SizeUnit.Gigabytes;
+            run();
+            Assert.Equal(new[] { "big.txt", "small.txt" }, names(task));
         }
 
         [Fact]
@@ -275,12 +303,20 @@ namespace Mitano.Tests
             Assert.Equal(new[] { 0, 1 }, task.Results.Cast<ResultCopyFile>().OrderBy(r => r.Filename).Select(r => r.Copies));
 
             task.FileCondition = FileCondition.OnlyIfExists;
+            task.MakeClean();
             task.BackupType = BackupType.CopyWithDate;
+            Assert.True(task.IsDirty);
             run();
             Assert.Equal("new", File.ReadAllText(Path.Combine(dir, "dest", "a.txt")));
             var saved = Directory.GetFiles(backup, "*", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(n => n);
             var date = DateTime.Now.ToString("yyyy-MM-dd");
             Assert.Equal(new[] { "a " + date + ".txt", "b " + date + ".txt" }, saved);
+
+            // A 24-hour clock, so that a morning and an afternoon backup get different names.
+            task.BackupType = BackupType.CopyWithDateTime;
+            run();
+            var hour = DateTime.Now.ToString("yyyy-MM-dd HH.");
+            Assert.Contains(Directory.GetFiles(backup, "*", SearchOption.AllDirectories), f => Path.GetFileName(f).StartsWith("a " + hour));
         }
 
         [Fact]
