@@ -130,9 +130,11 @@ namespace Mitano.Model
 
         public Appender()
         {
+            Filters = new AppList<Filter>(this);
         }
         public Appender(ITrackState Owner) : base(Owner)
         {
+            Filters = new AppList<Filter>(this);
         }
 
         /// <summary>
@@ -218,8 +220,8 @@ namespace Mitano.Model
         }
 
         /// <summary>
-        /// Messages that pass are sent to every referenced appender in list order; each appender
-        /// then applies its own filters.
+        /// Messages that pass are sent to every referenced appender in list order, passing over a
+        /// reference that names no appender; each appender then applies its own filters.
         /// </summary>
         public void Write(LogLevel LogLevel, object Message)
         {
@@ -227,7 +229,8 @@ namespace Mitano.Model
                 return;
 
             foreach (var al in AppenderRefs)
-                al.Appender.Write(LogLevel, Message);
+                if (al.Appender != null)
+                    al.Appender.Write(LogLevel, Message);
         }
 
         public void Write(LogLevel LogLevel, object Message, Exception Exception)
@@ -236,7 +239,8 @@ namespace Mitano.Model
                 return;
 
             foreach (var al in AppenderRefs)
-                al.Appender.Write(LogLevel, Message, Exception);
+                if (al.Appender != null)
+                    al.Appender.Write(LogLevel, Message, Exception);
         }
 
         public void WriteFormat(LogLevel LogLevel, string Format, params object[] Args)
@@ -245,7 +249,8 @@ namespace Mitano.Model
                 return;
 
             foreach (var al in AppenderRefs)
-                al.Appender.WriteFormat(LogLevel, Format, Args);
+                if (al.Appender != null)
+                    al.Appender.WriteFormat(LogLevel, Format, Args);
         }
     }
     #endregion
@@ -384,8 +389,8 @@ namespace Mitano.Model
 
         /// <summary>
         /// Empty values default to the Application log and the app domain's friendly name, and both
-        /// are stored back into the fields. Any failure in the source check or creation, e.g.
-        /// lacking rights to create a source, is swallowed and leaves both fields as they were.
+        /// are stored back into the fields before the source is checked. Any failure in the source
+        /// check or creation, e.g. lacking rights to create a source, is swallowed.
         /// </summary>
         public void SetLog(string LogName, string ApplicationName)
         {
@@ -395,12 +400,11 @@ namespace Mitano.Model
                     LogName = "Application";
                 if (string.IsNullOrEmpty(ApplicationName))
                     ApplicationName = AppDomain.CurrentDomain.FriendlyName;
+                logName = LogName;
+                applicationName = ApplicationName;
 
                 if (!EventLog.SourceExists(ApplicationName))
                     EventLog.CreateEventSource(ApplicationName, LogName);
-
-                logName = LogName;
-                applicationName = ApplicationName;
             }
             catch
             {
@@ -428,7 +432,9 @@ namespace Mitano.Model
                 sb.AppendFormat("    Stack Trace:\n{0}\n", Exception.StackTrace);
             }
             // The message and the exception details go out together as a single event log entry
-            // under applicationName.
+            // under applicationName; an appender given no owner takes the default names here.
+            if (string.IsNullOrEmpty(applicationName))
+                SetLog(logName, applicationName);
             EventLog.WriteEntry(applicationName, sb.ToString());
         }
 
@@ -438,6 +444,8 @@ namespace Mitano.Model
             if (!CheckFilters(LogLevel, msg, null))
                 return;
 
+            if (string.IsNullOrEmpty(applicationName))
+                SetLog(logName, applicationName);
             EventLog.WriteEntry(applicationName,
                 string.Format("{0} ({1}) {2}", DateTime.Now, LogLevel.ToString(), msg));
         }
@@ -464,7 +472,7 @@ namespace Mitano.Model
         public string DateFormat { get; set; }
         [XmlAttribute]
         public LogRollover Rollover { get; set; }
-        [XmlAttribute, DefaultValue(false)]
+        [XmlAttribute, DefaultValue(true)]
         public bool Append { get; set; }
         /// <summary>
         /// Zero means old log files are never deleted.
@@ -482,6 +490,23 @@ namespace Mitano.Model
         private string logFile
         {
             get { return Path.Combine(Path.GetDirectoryName(App.StateFile), LogFile); }
+        }
+
+        /// <summary>
+        /// When files roll over, {0} is put before the extension of a LogFile that lacks it, so
+        /// app.log becomes app {0}.log; with Rollover None it is LogFile as is.
+        /// </summary>
+        private string logPattern
+        {
+            get
+            {
+                // insert the {0} for day format or a number
+                string filename = logFile;
+                if (Rollover != LogRollover.None && filename.IndexOf("{0}") < 0)
+                    filename = Path.Combine(Path.GetDirectoryName(filename),
+                        Path.GetFileNameWithoutExtension(filename) + " {0}" + Path.GetExtension(filename));
+                return filename;
+            }
         }
 
         public RollingFileAppender()
@@ -506,29 +531,25 @@ namespace Mitano.Model
             return getFilename("");
         }
         /// <summary>
-        /// With Rollover None, LogFile is used as is. Otherwise {0} is inserted before the last dot
-        /// if it is absent, and {1} as well when a suffix is given. For example, app.log becomes
-        /// app {0}.log, or app {0} {1}.log with a suffix. {0} is then filled with the formatted
-        /// current date or the next run number.
+        /// With Rollover None, LogFile is used as is, with a suffix before its extension when one
+        /// is given. Otherwise {0} is inserted before the extension if it is absent, and {1} as
+        /// well when a suffix is given. For example, app.log becomes app {0}.log, or
+        /// app {0} {1}.log with a suffix. {0} is then filled with the formatted current date or
+        /// the next run number.
         /// </summary>
         private string getFilename(string append)
         {
             if (Rollover == LogRollover.None)
-                return logFile;
+                return append == "" ? logFile : Path.Combine(Path.GetDirectoryName(logFile),
+                    Path.GetFileNameWithoutExtension(logFile) + " " + append + Path.GetExtension(logFile));
 
-            // insert the {0} for day format or a number
-            string filename = logFile;
-            if (filename.IndexOf("{0}") < 0)
-            {
-                int i = filename.LastIndexOf('.');
-                filename = (i < 0) ? filename + " {0}" : filename.Substring(0, i) + " {0}" + filename.Substring(i);
-            }
+            string filename = logPattern;
 
             if (append != "")
             {
                 // insert the {1} for append numbers
-                int i = filename.LastIndexOf('.');
-                filename = (i < 0) ? filename + " {1}" : filename.Substring(0, i) + " {1}" + filename.Substring(i);
+                filename = Path.Combine(Path.GetDirectoryName(filename),
+                    Path.GetFileNameWithoutExtension(filename) + " {1}" + Path.GetExtension(filename));
             }
 
             switch (Rollover)
@@ -543,18 +564,18 @@ namespace Mitano.Model
         }
 
         /// <summary>
-        /// Relies on LogFile containing {0} and reuses its position for each found name. The text
-        /// from there to the last dot is parsed, unparsable text counting as 0, and the highest
-        /// value plus one is returned. With LogFile app {0}.log, the files app 3.log and app 7.log
-        /// give 8.
+        /// Reuses the position of {0} in logPattern for each found name. The text from there to
+        /// where the text after {0} begins is parsed, unparsable text counting as 0, and the
+        /// highest value plus one is returned. With LogFile app {0}.log, or app.log, the files
+        /// app 3.log and app 7.log give 8.
         /// </summary>
         private int nextNumber()
         {
-            int i = logFile.IndexOf("{0}");
+            int i = logPattern.IndexOf("{0}");
             int max = 0;
             foreach (var f in matchingFiles())
             {
-                int last = f.LastIndexOf('.');
+                int last = f.Length - (logPattern.Length - i - 3);
                 int num = 0;
                 int.TryParse(f.Substring(i, last - i), out num);
                 if (num > max)
@@ -564,14 +585,14 @@ namespace Mitano.Model
         }
 
         /// <summary>
-        /// Turns {0} into a * wildcard and lists the files in LogFile's directory that match it;
-        /// app {0}.log matches app 3.log and app 12.log.
+        /// Turns {0} of logPattern into a * wildcard and lists the files in LogFile's directory
+        /// that match it; app {0}.log matches app 3.log and app 12.log.
         /// </summary>
         private string[] matchingFiles()
         {
-            int i = logFile.IndexOf("{0}");
-            string dir = Path.GetDirectoryName(logFile);
-            string fn = Path.GetFileName(logFile.Replace("{0}", "*"));
+            int i = logPattern.IndexOf("{0}");
+            string dir = Path.GetDirectoryName(logPattern);
+            string fn = Path.GetFileName(logPattern.Replace("{0}", "*"));
             return Directory.GetFiles(dir, fn);
         }
 
@@ -608,9 +629,11 @@ namespace Mitano.Model
                 if (fs.Length <= Keep)
                     return;
 
-                SortedDictionary<DateTime, string> sorter = new SortedDictionary<DateTime, string>();
+                // Keyed by write time and then path, so files written at the same time both stay listed.
+                SortedDictionary<Tuple<DateTime, string>, string> sorter =
+                    new SortedDictionary<Tuple<DateTime, string>, string>();
                 foreach (var f in fs)
-                    sorter.Add(new FileInfo(f).LastWriteTime, f);
+                    sorter.Add(Tuple.Create(new FileInfo(f).LastWriteTime, f), f);
                 // Number of files to delete; sorter.Values yields paths in ascending write time,
                 // oldest first.
                 int i = fs.Length - Keep;
@@ -726,8 +749,9 @@ namespace Mitano.Model
 
         /// <summary>
         /// Walks the current stack for the first frame that has a source file name other than
-        /// logger.cs, and formats it as file[line]:Type.Method:. Frames without debug symbols have
-        /// no file name and are skipped; if none qualifies, the result is empty.
+        /// LogManager.cs, the logger's own, and formats it as file[line]:Type.Method:. Frames
+        /// without debug symbols have no file name and are skipped; if none qualifies, the result
+        /// is empty.
         /// </summary>
         private string fileDetails()
         {
@@ -735,7 +759,7 @@ namespace Mitano.Model
             foreach (StackFrame sf in st.GetFrames())
             {
                 string file = Path.GetFileName(sf.GetFileName());
-                if (file != null && !file.Equals("logger.cs", StringComparison.InvariantCultureIgnoreCase))
+                if (file != null && !file.Equals("LogManager.cs", StringComparison.InvariantCultureIgnoreCase))
                 {
                     return string.Format("{0}[{1}]:{2}.{3}:", file, sf.GetFileLineNumber(), sf.GetMethod().DeclaringType,
                                          sf.GetMethod().Name);

@@ -1,6 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Mitano.Common;
@@ -162,6 +164,73 @@ namespace Mitano.Tests
             checker.AppNewVersionAvailable += e => told.Set();
             checker.CheckForNewVersion();
             Assert.Equal(Told, told.WaitOne(3000));
+        }
+
+        [Fact]
+        public void LoggersWriteWithoutFiltersOrAFoundAppender()
+        {
+            var folder = MainWindowTests.TempFolder();
+            var programs = LogManager.manager;
+            var manager = new LogManager();
+            try
+            {
+                // An appender made in code has no filters to pass; a reference to no appender is passed over.
+                manager.Appenders.Add(new RollingFileAppender { Name = "File", LogFile = Path.Combine(folder, "code.log") });
+                var root = new Root();
+                manager.Loggers.Add(root);
+                root.AppenderRefs.Add(new AppenderRef { Ref = "Missing" });
+                root.AppenderRefs.Add(new AppenderRef { Ref = "File" });
+                root.Write(LogLevel.Information, "written");
+                root.WriteFormat(LogLevel.Information, "{0} too", "formatted");
+                manager.Appenders[0].Close();
+                Assert.Contains("formatted too", File.ReadAllText(Path.Combine(folder, "code.log")));
+            }
+            finally
+            {
+                LogManager.manager = programs;
+            }
+
+            // The event log appender keeps its default names when the source cannot be made, and
+            // takes them on its first write when it has no owner.
+            var type = Environment.GetEnvironmentVariable("MONO_EVENTLOG_TYPE");
+            try
+            {
+                Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(folder, "code.log", "events"));
+                var refused = new EventLogAppender();
+                refused.SetOwner(null);
+                Assert.Equal(AppDomain.CurrentDomain.FriendlyName, refused.ApplicationName);
+
+                Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(folder, "events"));
+                new EventLogAppender().Write(LogLevel.Information, "to the event log");
+                Assert.Contains(new EventLog("Application").Entries.Cast<EventLogEntry>(), e => e.Message.Contains("to the event log"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", type);
+            }
+        }
+
+        [Fact]
+        public void RollingFilesNumberANameWithoutPlaceholderAndKeepAppend()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(MainWindowTests.TempFolder(), "logs.d")).FullName;
+            // A run number goes before the extension, or at the end of a name that has none, also
+            // in a folder with a dot.
+            foreach (var name in new[] { "plain.log", "bare" })
+            {
+                var byRun = new RollingFileAppender { LogFile = Path.Combine(folder, name), Rollover = LogRollover.Execution };
+                for (int i = 1; i <= 2; i++)
+                {
+                    byRun.Write(LogLevel.Information, "run " + i);
+                    byRun.Close();
+                }
+            }
+            Assert.Contains("run 2", File.ReadAllText(Path.Combine(folder, "plain 2.log")));
+            Assert.Contains("run 2", File.ReadAllText(Path.Combine(folder, "bare 2")));
+
+            var file = Path.Combine(folder, "appender.xml");
+            StoreXml.Save(new RollingFileAppender { Append = false }, file);
+            Assert.False(StoreXml.Create<RollingFileAppender>(file).Append);
         }
     }
 }
