@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
-using System.Windows.Forms;
 using Mitano.Common;
 using Xunit;
 
@@ -44,7 +43,7 @@ namespace Mitano.Tests
         public void AppListSortedByAViewSerializes()
         {
             var old = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
             try
             {
                 var list = new AppList<string> { "bb", "a" };
