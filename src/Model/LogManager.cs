@@ -503,10 +503,19 @@ namespace Mitano.Model
                 // insert the {0} for day format or a number
                 string filename = logFile;
                 if (Rollover != LogRollover.None && filename.IndexOf("{0}") < 0)
-                    filename = Path.Combine(Path.GetDirectoryName(filename),
-                        Path.GetFileNameWithoutExtension(filename) + " {0}" + Path.GetExtension(filename));
+                    filename = beforeExtension(filename, "{0}");
                 return filename;
             }
+        }
+
+        /// <summary>
+        /// Puts Text, after a space, before the extension of the file's name: app.log and 3 give
+        /// app 3.log.
+        /// </summary>
+        private static string beforeExtension(string Filename, string Text)
+        {
+            return Path.Combine(Path.GetDirectoryName(Filename),
+                Path.GetFileNameWithoutExtension(Filename) + " " + Text + Path.GetExtension(Filename));
         }
 
         public RollingFileAppender()
@@ -540,16 +549,14 @@ namespace Mitano.Model
         private string getFilename(string append)
         {
             if (Rollover == LogRollover.None)
-                return append == "" ? logFile : Path.Combine(Path.GetDirectoryName(logFile),
-                    Path.GetFileNameWithoutExtension(logFile) + " " + append + Path.GetExtension(logFile));
+                return append == "" ? logFile : beforeExtension(logFile, append);
 
             string filename = logPattern;
 
             if (append != "")
             {
                 // insert the {1} for append numbers
-                filename = Path.Combine(Path.GetDirectoryName(filename),
-                    Path.GetFileNameWithoutExtension(filename) + " {1}" + Path.GetExtension(filename));
+                filename = beforeExtension(filename, "{1}");
             }
 
             switch (Rollover)
