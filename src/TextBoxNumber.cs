@@ -50,7 +50,7 @@ namespace Mitano
             }
             // Pasted text bypasses the digit filter; text that does not parse then reads back as a
             // null Value, which the constraint judges.
-            if (e.KeyChar == 8 || e.KeyChar == 3 || e.KeyChar == 22) // backspace, ^C, ^V
+            if (e.KeyChar == (char)Keys.Back || e.KeyChar == 3 || e.KeyChar == 22) // backspace, ^C, ^V
             {
                 return;
             }

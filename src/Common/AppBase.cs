@@ -130,12 +130,12 @@ namespace Mitano.Common
         protected void RaisePropertyChanged(String property)
         {
             // The trick here is to copy the handle first so it is thread safe
-            PropertyChangedEventHandler worker = PropertyChanged;
+            PropertyChangedEventHandler handler = PropertyChanged;
 
             // Check if someone has attached to the event
-            if (worker != null)
+            if (handler != null)
                 // Fire the event
-                worker(this, new PropertyChangedEventArgs(property));
+                handler(this, new PropertyChangedEventArgs(property));
         }
 
         private bool isCopy;
@@ -160,7 +160,7 @@ namespace Mitano.Common
         /// This flag indicates that the object is changed and someone has to save it.
         /// The IsDirty flag will be passed down to the owner of the object until the owner is
         /// the actual object. This is the action of the editing state. You can for example easily cancel
-        /// all changes of main object by calling <textvalue>MainObject.CancelEdit()</textvalue>
+        /// all changes of main object by calling <c>MainObject.CancelEdit()</c>
         /// </summary>
         [XmlIgnore]
         public virtual bool IsDirty
@@ -182,7 +182,7 @@ namespace Mitano.Common
         /// Force the object to be dirty
         /// This function will pass the flag up the chain of objects in the Owner for saving
         /// this can easily be used when you need to dirty a list or something
-        /// Ownership must be passed down toa sotre the object!
+        /// Ownership must be passed down to store the object!
         /// </summary>
         public virtual void MakeDirty()
         {
@@ -298,7 +298,7 @@ namespace Mitano.Common
             // If we are not in an edit there is no need to end it
             if (!IsEditing) return;
 
-            // If we have any change to break the rules, throw this wont validation exception
+            // If we have any change to break the rules, throw a validation exception
             if (!IsValid) throw new Exception("Business Object is not valid");
 
             IsEditing = false;
@@ -391,9 +391,7 @@ namespace Mitano.Common
                 return;
 
             // Convert the value
-            object[] arguments = new object[1] { convertValue(Value, getMethod.ReturnType) };
-
-            setMethod.Invoke(this, arguments);
+            setMethod.Invoke(this, new object[] { convertValue(Value, getMethod.ReturnType) });
         }
 
         /// <summary>

@@ -5,9 +5,9 @@ namespace Mitano.Common
     public abstract class AppCore : MarshalByRefObject, ICloneable
     {
         /// <summary>
-        /// Creates a copy of an object, just like ICloneablow
+        /// Creates a copy of an object, just like ICloneable
         /// </summary>
-        /// <returns>Copy af the object</returns>
+        /// <returns>Copy of the object</returns>
         public Object GetClone()
         {
             return MemberwiseClone();

@@ -17,7 +17,7 @@ namespace Mitano.Common
         [NonSerialized]
         private SynchronizationContext ctx;
         [NonSerialized]
-        private int thread;
+        private int threadId;
         bool allowSorting = true;
         [System.ComponentModel.DefaultValue(true)]
         [System.Xml.Serialization.XmlIgnore]
@@ -30,9 +30,9 @@ namespace Mitano.Common
         {
             get
             {
-                if (thread == 0)
+                if (threadId == 0)
                 {
-                    thread = System.Threading.Thread.CurrentThread.ManagedThreadId;
+                    threadId = System.Threading.Thread.CurrentThread.ManagedThreadId;
                     ctx = System.Threading.SynchronizationContext.Current;
                 }
                 return allowSorting;
@@ -333,16 +333,16 @@ namespace Mitano.Common
                 lock (syncRoot)
                 {
                     // note the change only if it has actually changed
-                    bool isChanged = false;
+                    bool isSame = false;
                     if (base[index] != null)
                     {
-                        isChanged = base[index].Equals(value);
+                        isSame = base[index].Equals(value);
                     }
                     else if (base[index] == null && value == null)
                     {
-                        isChanged = true;
+                        isSame = true;
                     }
-                    if (!isChanged)
+                    if (!isSame)
                     {
                         base[index] = value;
                         OnItemModified(new ListItemEventArgs(index));
@@ -384,13 +384,13 @@ namespace Mitano.Common
         
         public T[] ToArray()
         {
-            T[] rray = new T[Count];
+            T[] array = new T[Count];
             int x = 0;
             foreach (T item in Items)
             {
-                rray[x++] = item;
+                array[x++] = item;
             }
-            return rray;
+            return array;
         }
 
         // this is added to IList

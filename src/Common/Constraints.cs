@@ -14,7 +14,7 @@ using Mitano.ViewModel;
 namespace Mitano.Common
 {
     // Base for a constraint on data entry into a control, showing its message through an ErrorProvider.
-    // Currently, only supports combo box, but could be extended to othe controlls.
+    // Currently, only supports combo box, but could be extended to other controls.
     public abstract class Constraint
     {
         /// <summary>
@@ -26,7 +26,7 @@ namespace Mitano.Common
         public ErrorIconAlignment ErrorIconAlignment { get; set; }
 
         // Is the data value valid?  Data value could be string, numeric, or null.
-        public virtual Boolean IsValid(object sender)
+        public virtual Boolean IsValid(object value)
         {
             return true;
         }
@@ -67,10 +67,10 @@ namespace Mitano.Common
         /// Clear runs first, so a value that has become valid loses its old error icon; the error
         /// text is set only when IsValid fails.
         /// </summary>
-        public Boolean Validate(object sender, Control Control) 
+        public Boolean Validate(object value, Control Control) 
         {
             errorProvider.Clear();
-            if (IsValid(sender))
+            if (IsValid(value))
             {
                 return true;
             }
@@ -155,11 +155,11 @@ namespace Mitano.Common
             // fails and "abc" passes, with MinLength 3, "ab" fails and an empty value passes only
             // when Optional, while a non-string value makes the cast throw.
             string valueString = (value==null) ? "" : (string)value;
-            if (MaxLength != null && valueString.Length > (int)MaxLength)
+            if (MaxLength != null && valueString.Length > MaxLength)
             {
                 return false;
             }
-            if (MinLength != null && valueString.Length < (int)MinLength && (valueString.Length > 0 || !Optional))
+            if (MinLength != null && valueString.Length < MinLength && (valueString.Length > 0 || !Optional))
             {
                 return false;
             }

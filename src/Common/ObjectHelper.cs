@@ -22,9 +22,7 @@ namespace Mitano.Common
                 MethodInfo setter = p.GetSetMethod();
                 if (getter != null && setter != null && getter.GetParameters().Length == 0)
                 {
-                    object val = getter.Invoke(Source, null);
-                    object[] args = { val };
-                    setter.Invoke(Destination, args);
+                    setter.Invoke(Destination, new object[] { getter.Invoke(Source, null) });
                 }
             }
             return Destination;
@@ -46,9 +44,7 @@ namespace Mitano.Common
                 MethodInfo setter = p.GetSetMethod();
                 if (getter != null && setter != null && getter.GetParameters().Length == 0)
                 {
-                    object val = getter.Invoke(Source, null);
-                    object[] args = { val };
-                    setter.Invoke(Destination, args);
+                    setter.Invoke(Destination, new object[] { getter.Invoke(Source, null) });
                 }
             }
             return Destination;

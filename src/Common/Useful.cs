@@ -16,11 +16,11 @@ namespace Mitano.Common
 
 		public static string ListJoin<T>(string Separator, List<T> source)
 		{
-			string[] sA = new string[source.Count];
+			string[] texts = new string[source.Count];
 			for (int i = 0; i < source.Count; i++) {
-				sA[i] = source[i].ToString();
+				texts[i] = source[i].ToString();
 			}
-			return string.Join(Separator, sA);
+			return string.Join(Separator, texts);
 		}
 
 		#endregion
@@ -82,9 +82,9 @@ namespace Mitano.Common
 
 		public static string GetResourceString(string Name)
 		{
-			Assembly name = Assembly.GetExecutingAssembly();
-			string BaseName = SubstringBefore('.', typeof(Useful).ToString());
-			return Useful.GetResourceString(name, BaseName + ".Properties.Resources", Name, "");
+			Assembly assembly = Assembly.GetExecutingAssembly();
+			string baseNamespace = SubstringBefore('.', typeof(Useful).ToString());
+			return Useful.GetResourceString(assembly, baseNamespace + ".Properties.Resources", Name, "");
 		}
 
 		public static string GetResourceString(Assembly Assembly, string BaseName, string Name, string Default)
