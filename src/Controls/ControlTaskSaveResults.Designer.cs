@@ -91,7 +91,7 @@ namespace Mitano.Controls
             // comboBox1a
             // 
             this.comboBox1a.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
-            this.comboBox1a.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.taskSaveResultsBindingSource, "FileFormatDE", true));
+            this.comboBox1a.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.taskSaveResultsBindingSource, "FileFormatItem", true));
             this.comboBox1a.FormattingEnabled = true;
             this.comboBox1a.Location = new System.Drawing.Point(125, 55);
             this.comboBox1a.Name = "comboBox1a";

@@ -41,7 +41,7 @@ namespace Mitano.Controls
             comboBox1a.DisplayMember = "Value";
             comboBox1a.DataSource = StringEnum.GetListValues(typeof (Model.FileFormat));
             // Pointing the binding source at this task makes the designer bindings for Filename,
-            // Detailed and FileFormatDE show and edit it.
+            // Detailed and FileFormatItem show and edit it.
             taskSaveResultsBindingSource.DataSource = Task;
 
             setWriter();

@@ -53,7 +53,7 @@ namespace Mitano.Model
 
 	public abstract class ConditionTask: Condition
 	{
-		private Guid id;
+		private Guid refId;
 
 		protected ConditionTask()
 		{
@@ -62,12 +62,12 @@ namespace Mitano.Model
 		[XmlAttribute]
 		public Guid Ref
 		{
-			get { return id; }
+			get { return refId; }
 			set
 			{
-				if (id == value)
+				if (refId == value)
 					return;
-				id = value;
+				refId = value;
 				MakeDirty();
 			}
 		}

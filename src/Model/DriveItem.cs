@@ -47,14 +47,14 @@ namespace Mitano.Model
 		{
 			char letter;
 			string alphabet = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
-			int cnt = 0;
-			int pom = (int) mask/2;
-			while (pom !=0) {
-				pom = (int) pom/2;
-				cnt++;
+			int index = 0;
+			int remaining = mask/2;
+			while (remaining !=0) {
+				remaining = remaining/2;
+				index++;
 			}
-			if (cnt < alphabet.Length)
-				letter = alphabet[cnt];
+			if (index < alphabet.Length)
+				letter = alphabet[index];
 			else 
 				letter = '?';
 			return letter;

@@ -127,20 +127,20 @@ namespace Mitano.Model
             return -1;
         }
 
-        private bool copyFile(string from, string to)
+        private bool copyFile(string from, string folder)
         {
             var filename = Path.GetFileName(from);
-            var dest = to + "\\" + filename;
+            var dest = folder + "\\" + filename;
 
             if (FileCondition != Model.FileCondition.Always)
                 if (!conditionPassed(from, dest))
                     return false;
 
             if (BackupType != BackupType.None)
-                if (!backupFile(to + "\\" + filename))
+                if (!backupFile(folder + "\\" + filename))
                     return false;
 
-            Console.WriteLine("Copy {0} to {1}", from, to);
+            Console.WriteLine("Copy {0} to {1}", from, folder);
             File.Copy(from, dest, true);
 
             return true;

@@ -339,16 +339,16 @@ namespace Mitano.Model
 
 		private List<Check> getChecks()
 		{
-			List<Check> Result = new List<Check>();
+			List<Check> Checks = new List<Check>();
 
 			if (repetitionCreated.HasValue)
 			{
-				Result.Add(new CheckPeriod(CheckType.Created, RepetitionCreated.Value, PeriodCreated));
+				Checks.Add(new CheckPeriod(CheckType.Created, RepetitionCreated.Value, PeriodCreated));
 			}
 
 			if (repetitionModified.HasValue)
 			{
-				Result.Add(new CheckPeriod(CheckType.Modified, RepetitionModified.Value, PeriodModified));
+				Checks.Add(new CheckPeriod(CheckType.Modified, RepetitionModified.Value, PeriodModified));
 			}
 
 			FileAttributes FA = (FileAttributes)0;
@@ -358,24 +358,24 @@ namespace Mitano.Model
 				FA |= FileAttributes.Hidden | FileAttributes.System;
 			if (FA != (FileAttributes)0)
 			{
-				Result.Add(new CheckAttributes(CheckType.Attributes, FA));
+				Checks.Add(new CheckAttributes(CheckType.Attributes, FA));
 			}
 
 			if (minSize.HasValue || maxSize.HasValue)
 			{
 				long Factor = (long)Math.Pow(2, (int)SizeUnits);
 
-				Result.Add(new CheckLong(CheckType.Size,
+				Checks.Add(new CheckLong(CheckType.Size,
 					(minSize.HasValue ? minSize.Value * Factor : (long?)null),
 					(maxSize.HasValue ? maxSize.Value * Factor : (long?)null)));
 			}
 
 			if (!String.IsNullOrEmpty(Content))
 			{
-				Result.Add(new CheckContent(CheckType.Content, Content, MatchCase, IsRegExp));
+				Checks.Add(new CheckContent(CheckType.Content, Content, MatchCase, IsRegExp));
 			}
 
-			return Result;
+			return Checks;
 		}
 	}
 

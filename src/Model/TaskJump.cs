@@ -40,8 +40,7 @@ namespace Mitano.Model
             {
                 if (!condition.Enabled)
                     continue;
-                var passed = condition.Passes;
-                if (passed)
+                if (condition.Passes)
                 {
                     failedAll = false;
                     if (jumpCondition == JumpCondition.AnyPass)
@@ -82,17 +81,17 @@ namespace Mitano.Model
                 return;
             }
 
-            var cond = "Jump to task {0}";
+            var format = "Jump to task {0}";
             if (JumpCondition == JumpCondition.AllFail)
-                cond += ", if all {1} conditions fail";
+                format += ", if all {1} conditions fail";
             else if (JumpCondition == JumpCondition.AllPass)
-                cond += ", if all {1} conditions pass";
+                format += ", if all {1} conditions pass";
             else if (JumpCondition == JumpCondition.AnyFail)
-                cond += ", if any of the {1} conditions fail";
+                format += ", if any of the {1} conditions fail";
             else if (JumpCondition == JumpCondition.AnyPass)
-                cond += ", if any of the {1} conditions pass";
+                format += ", if any of the {1} conditions pass";
 
-            defaultName = string.Format(cond, RefTask.Number, EnabledConditions);
+            defaultName = string.Format(format, RefTask.Number, EnabledConditions);
         }
 
         private int EnabledConditions

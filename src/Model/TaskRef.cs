@@ -6,7 +6,7 @@ namespace Mitano.Model
 {
     public abstract class TaskRef : Task
     {
-        Guid id;
+        Guid refId;
 
         protected override void SetDefaultName()
         {
@@ -56,12 +56,12 @@ namespace Mitano.Model
         [XmlAttribute]
         public Guid Ref 
         {
-            get { return id; }
+            get { return refId; }
             set
             {
-                if (id == value)
+                if (refId == value)
                     return;
-                id = value;
+                refId = value;
                 MakeDirty();
             }
         }

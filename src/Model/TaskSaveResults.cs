@@ -47,7 +47,7 @@ namespace Mitano.Model
         /// The format as the item of its StringEnum list, for the format combo.
         /// </summary>
         [XmlIgnore]
-        public KeyValuePair<Enum, string> FileFormatDE
+        public KeyValuePair<Enum, string> FileFormatItem
         {
             get { return new KeyValuePair<Enum, string>(FileFormat, StringEnum.GetStringValue(FileFormat)); }
             set { if (value.Key != null) FileFormat = (FileFormat)value.Key; }

@@ -70,11 +70,11 @@ namespace Mitano.Model
             switch (Action)
             {
                 case ScreenPrintAction.SaveToTempFile:
-                    String tmp = Path.GetTempFileName();
-                    String temp = Path.ChangeExtension(tmp, "bmp");
-                    File.Delete(tmp);
-                    Results.Add(new ResultFile(temp));
-                    img.Save(temp, ImageFormat.Bmp);
+                    String tempFile = Path.GetTempFileName();
+                    String bmpFile = Path.ChangeExtension(tempFile, "bmp");
+                    File.Delete(tempFile);
+                    Results.Add(new ResultFile(bmpFile));
+                    img.Save(bmpFile, ImageFormat.Bmp);
                     break;
 
                 case ScreenPrintAction.SaveToFile:

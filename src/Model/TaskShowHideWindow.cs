@@ -2,7 +2,7 @@
  * Shows, hides or changes the main window of other running processes through the Win32 ShowWindow
  * call. Run scans every process and matches it by program file name or by window-title prefix.
  * adjustWindow then applies the configured ShowHideType. Hiding to the task bar also registers the
- * window with the app's UI, so that a menu item can restore it later through handler. Each setter
+ * window with the app's UI, so that a menu item can restore it later through restoreMenuItem_Click. Each setter
  * marks the task dirty only when the value really changes.
  */
 using System;
@@ -131,8 +131,8 @@ namespace Mitano.Model
             switch (ShowHideType)
             {
                 case ShowHideType.HideToTaskBar:
-                    ShowWindow(process.MainWindowHandle, 0); // SW_HIDE
-                    App.CurrentApp.UI.AddHidden(process.MainWindowTitle, handler, process.MainWindowHandle);
+                    ShowWindow(process.MainWindowHandle, (int)ShowHideType.Hide);
+                    App.CurrentApp.UI.AddHidden(process.MainWindowTitle, restoreMenuItem_Click, process.MainWindowHandle);
                     break;
                 default:
                     ShowWindow(process.MainWindowHandle, (int)ShowHideType);
@@ -145,10 +145,10 @@ namespace Mitano.Model
         /// Expects the sender to be a ToolStripMenuItem whose Tag holds the hidden window's handle
         /// as an IntPtr; the casts throw otherwise.
         /// </summary>
-        private void handler(object sender, EventArgs args)
+        private void restoreMenuItem_Click(object sender, EventArgs args)
         {
             ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
-            ShowWindow((IntPtr)menuItem.Tag, 9); // SW_RESTORE
+            ShowWindow((IntPtr)menuItem.Tag, (int)ShowHideType.Restore);
         }
 
     }

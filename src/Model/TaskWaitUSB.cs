@@ -45,12 +45,12 @@ namespace Mitano.Model
 		
 		private void driveArrived(string letter)
 		{
-			DriveItem d = new DriveItem(letter);
-			if (!string.IsNullOrEmpty(Serial) && Serial == d.Serial) {
+			DriveItem drive = new DriveItem(letter);
+			if (!string.IsNullOrEmpty(Serial) && Serial == drive.Serial) {
 				arrived = true;
 				return;
 			}
-			if (!string.IsNullOrEmpty(Volume) && Volume == d.VolumeLabel) {
+			if (!string.IsNullOrEmpty(Volume) && Volume == drive.VolumeLabel) {
 				arrived = true;
 				return;
 			}
@@ -83,8 +83,7 @@ namespace Mitano.Model
 			    (e.Message.WParam.ToInt32() == NativeMethods.DBT_DEVICEARRIVAL) &&
 			    (Marshal.ReadInt32(e.Message.LParam, 4) == NativeMethods.DBT_DEVTYP_VOLUME))
 			{
-				NativeMethods.DEV_BROADCAST_VOLUME vol;
-				vol = ((NativeMethods.DEV_BROADCAST_VOLUME) Marshal.PtrToStructure(e.Message.LParam, typeof(NativeMethods.DEV_BROADCAST_VOLUME)));
+				NativeMethods.DEV_BROADCAST_VOLUME vol = (NativeMethods.DEV_BROADCAST_VOLUME) Marshal.PtrToStructure(e.Message.LParam, typeof(NativeMethods.DEV_BROADCAST_VOLUME));
 				driveArrived(DriveItem.DriveMaskToLetter(vol.dbcv_unitmask).ToString());
 			}
 		}
