@@ -35,18 +35,18 @@ namespace Mitano.Model
 
 		public abstract bool Passes { get; }
 
-		public static Condition Create(String ConditionName, Task Task)
+		public static Condition Create(String ClassName, Task Task)
 		{
 			try
 			{
-				Condition C = (Condition)Assembly.GetExecutingAssembly().CreateInstance(ConditionName);
+				Condition C = (Condition)Assembly.GetExecutingAssembly().CreateInstance(ClassName);
 				if (Task != null)
 					C.SetOwner(Task);
 				return C;
 			}
 			catch (Exception E)
 			{
-				throw new Exception(String.Format("Could not create condition from name '{0}'", ConditionName), E);
+				throw new Exception(String.Format("Could not create condition from name '{0}'", ClassName), E);
 			}
 		}
 	}

@@ -21,9 +21,9 @@ namespace Mitano.Model
         [System.Xml.Serialization.XmlAttribute]
         public MessageButtons MessageButtons { get { return messageButtons; } set { if (messageButtons == value) return; messageButtons = value; MakeDirty(); } }
 
-        System.Nullable<int> waitSeconds;
+        int? waitSeconds;
         [System.Xml.Serialization.XmlIgnore]
-        public System.Nullable<int> WaitSeconds { get { return waitSeconds; } set { if (waitSeconds == value) return; waitSeconds = value; MakeDirty(); } }
+        public int? WaitSeconds { get { return waitSeconds; } set { if (waitSeconds == value) return; waitSeconds = value; MakeDirty(); } }
         public bool ShouldSerializeWait() { return WaitSeconds.HasValue; }
         [System.Xml.Serialization.XmlAttribute]
         public int Wait { get { return waitSeconds ?? 0; } set { WaitSeconds = value; } }

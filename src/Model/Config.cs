@@ -226,27 +226,27 @@ namespace Mitano.Model
                 LogManager.manager = Logging;
             }
 
-            var def_name = def.AddIn;
-            if (String.IsNullOrEmpty(def_name))
+            var addInName = def.AddIn;
+            if (String.IsNullOrEmpty(addInName))
                     throw new System.Exception("File is not an add-in");
 
             foreach (ConfigGroup configGroup in def.ConfigGroups)
             {
-                setAddIn(configGroup, def_name);
+                setAddIn(configGroup, addInName);
             }
-            foreach (ConfigCondition configCondition in def.ConfigConditions) configCondition.AddIn = def_name;
+            foreach (ConfigCondition configCondition in def.ConfigConditions) configCondition.AddIn = addInName;
 
-            Merge(def, def_name);
+            merge(def, addInName);
 
             var configAddIn = new ConfigAddIn();
-            configAddIn.Name = def_name;
+            configAddIn.Name = addInName;
             configAddIn.Location = def.Location;
-            configAddIn.AddIn = def_name;
-            mergeItem(configAddIn, ConfigAddIns, def_name);
+            configAddIn.AddIn = addInName;
+            mergeItem(configAddIn, ConfigAddIns, addInName);
             types = null;
         }
 
-        void Merge(Config Config, string AddInName)
+        void merge(Config Config, string AddInName)
         {
             foreach (ConfigGroup configGroup in Config.ConfigGroups)
             {
@@ -370,7 +370,7 @@ namespace Mitano.Model
 
             if (origConfig.Version <= Version) return;
 
-            Merge(origConfig, null);
+            merge(origConfig, null);
             Version = origConfig.Version;
             StoreXml.Save(this, Filename);
             System.Windows.Forms.MessageBox.Show("Updates have been applied");

@@ -167,12 +167,12 @@ namespace Mitano.Model
                 {
                     // The LogManager returned by GetAncestor supplies the Appenders that are
                     // searched.
-                    var log = AppBase<LogManager>.GetAncestor(this);
-                    foreach (var app in log.Appenders)
+                    var manager = AppBase<LogManager>.GetAncestor(this);
+                    foreach (var candidate in manager.Appenders)
                     {
-                        if (app.Name == Ref)
+                        if (candidate.Name == Ref)
                         {
-                            appender = app;
+                            appender = candidate;
                             break;
                         }
                     }
@@ -211,12 +211,12 @@ namespace Mitano.Model
         }
 
         /// <summary>
-        /// A Level of 0 turns the logger off completely; otherwise a message passes when its level
+        /// A Level of Off turns the logger off completely; otherwise a message passes when its level
         /// is not below Level. Write and WriteFormat apply the same test.
         /// </summary>
         public bool IsEnabled(LogLevel LogLevel)
         {
-            return !(Level == 0 || LogLevel < Level);
+            return !(Level == LogLevel.Off || LogLevel < Level);
         }
 
         /// <summary>
@@ -225,7 +225,7 @@ namespace Mitano.Model
         /// </summary>
         public void Write(LogLevel LogLevel, object Message)
         {
-            if (Level == 0 || LogLevel < Level)
+            if (Level == LogLevel.Off || LogLevel < Level)
                 return;
 
             foreach (var al in AppenderRefs)
@@ -235,7 +235,7 @@ namespace Mitano.Model
 
         public void Write(LogLevel LogLevel, object Message, Exception Exception)
         {
-            if (Level == 0 || LogLevel < Level)
+            if (Level == LogLevel.Off || LogLevel < Level)
                 return;
 
             foreach (var al in AppenderRefs)
@@ -245,7 +245,7 @@ namespace Mitano.Model
 
         public void WriteFormat(LogLevel LogLevel, string Format, params object[] Args)
         {
-            if (Level == 0 || LogLevel < Level)
+            if (Level == LogLevel.Off || LogLevel < Level)
                 return;
 
             foreach (var al in AppenderRefs)
@@ -466,7 +466,7 @@ namespace Mitano.Model
         /// lock.
         /// </summary>
         private object lockLog = new object();
-        protected StreamWriter log;
+        protected StreamWriter writer;
 
         [XmlAttribute, DefaultValue("yyyy-MM-dd")]
         public string DateFormat { get; set; }
@@ -546,14 +546,14 @@ namespace Mitano.Model
         /// app {0} {1}.log with a suffix. {0} is then filled with the formatted current date or
         /// the next run number.
         /// </summary>
-        private string getFilename(string append)
+        private string getFilename(string suffix)
         {
             if (Rollover == LogRollover.None)
-                return append == "" ? logFile : beforeExtension(logFile, append);
+                return suffix == "" ? logFile : beforeExtension(logFile, suffix);
 
             string filename = logPattern;
 
-            if (append != "")
+            if (suffix != "")
             {
                 // insert the {1} for append numbers
                 filename = beforeExtension(filename, "{1}");
@@ -562,9 +562,9 @@ namespace Mitano.Model
             switch (Rollover)
             {
                 case LogRollover.Date:
-                    return string.Format(filename, DateTime.Now.ToString(DateFormat), append);
+                    return string.Format(filename, DateTime.Now.ToString(DateFormat), suffix);
                 case LogRollover.Execution:
-                    return string.Format(filename, nextNumber(), append);
+                    return string.Format(filename, nextNumber(), suffix);
                 default:
                     return logFile; // won't happen
             }
@@ -597,7 +597,6 @@ namespace Mitano.Model
         /// </summary>
         private string[] matchingFiles()
         {
-            int i = logPattern.IndexOf("{0}");
             string dir = Path.GetDirectoryName(logPattern);
             string fn = Path.GetFileName(logPattern.Replace("{0}", "*"));
             return Directory.GetFiles(dir, fn);
@@ -605,7 +604,7 @@ namespace Mitano.Model
 
         /// <summary>
         /// Tries the plain name first, then the suffixes - 1 up to - 999, stopping at the first
-        /// file that opens. If all attempts fail, log stays null and writes are dropped.
+        /// file that opens. If all attempts fail, writer stays null and writes are dropped.
         /// </summary>
         public virtual void Open()
         {
@@ -616,9 +615,9 @@ namespace Mitano.Model
                 {
                     string suffix = i == 0 ? "" : string.Format("- {0}", i);
                     if (Append)
-                        log = File.AppendText(getFilename(suffix));
+                        writer = File.AppendText(getFilename(suffix));
                     else
-                        log = new StreamWriter(getFilename(suffix));
+                        writer = new StreamWriter(getFilename(suffix));
                 }
                 catch
                 {
@@ -662,18 +661,18 @@ namespace Mitano.Model
             }
         }
         /// <summary>
-        /// Flushes and releases the file; the next write reopens it through writefile.
+        /// Flushes and releases the file; the next write reopens it through writeFile.
         /// </summary>
         public override void Close()
         {
-            if (log == null)
+            if (writer == null)
                 return;
 
             lock (lockLog)
             {
-                log.Flush();
-                log.Close();
-                log = null;
+                writer.Flush();
+                writer.Close();
+                writer = null;
             }
         }
 
@@ -683,7 +682,7 @@ namespace Mitano.Model
         /// </summary>
         private void handleInner(System.Exception exception)
         {
-            writefile("{0} Inner Exception {1}: {2}\n{0} Stack Trace:\n{3}", DateTime.Now,
+            writeFile("{0} Inner Exception {1}: {2}\n{0} Stack Trace:\n{3}", DateTime.Now,
                 exception.GetType().ToString(), exception.Message, exception.StackTrace);
             if (exception.InnerException != null)
                 handleInner(exception.InnerException);
@@ -693,20 +692,20 @@ namespace Mitano.Model
         /// Opens the file lazily under the lock, so the first write, or a write after Close,
         /// creates or reopens it. Write errors are swallowed and that message is lost.
         /// </summary>
-        private void writefile(string format, params object[] args)
+        private void writeFile(string format, params object[] args)
         {
             lock (lockLog)
             {
                 // deal with lock conflicts amongst assemblies
-                if (log == null)
+                if (writer == null)
                     Open();
 
-                if (log != null)
+                if (writer != null)
                 {
                     try
                     {
-                        log.WriteLine(format, args);
-                        log.Flush();
+                        writer.WriteLine(format, args);
+                        writer.Flush();
                     }
                     catch
                     {
@@ -730,12 +729,12 @@ namespace Mitano.Model
 
             if (Exception == null)
             {
-                writefile("{0} ({1}) {2} {3}", DateTime.Now, level, fileDetails(), Message);
+                writeFile("{0} ({1}) {2} {3}", DateTime.Now, level, fileDetails(), Message);
             }
             else
             {
                 // {0} repeats the timestamp on each line of the exception block.
-                writefile("{0} ({1}) {2} {3}\n{0} Exception {4}: {5}\n{0} Stack Trace:\n{6}", DateTime.Now, level,
+                writeFile("{0} ({1}) {2} {3}\n{0} Exception {4}: {5}\n{0} Stack Trace:\n{6}", DateTime.Now, level,
                           fileDetails(), Message, Exception.GetType().ToString(), Exception.Message,
                           Exception.StackTrace);
             }
@@ -751,7 +750,7 @@ namespace Mitano.Model
 
             string level = LogLevel.ToString();
 
-            writefile("{0} ({1}) {2} {3}", DateTime.Now, level, fileDetails(), msg);
+            writeFile("{0} ({1}) {2} {3}", DateTime.Now, level, fileDetails(), msg);
         }
 
         /// <summary>

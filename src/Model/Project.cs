@@ -21,7 +21,7 @@ namespace Mitano.Model
         static readonly ILog log = LogManager.GetLogger(typeof(Project));
 
         internal int NextTaskNumber;
-        Thread run;
+        Thread runThread;
         Task currentTask;
         string currentStatus;
         SynchronizationContext ctx;
@@ -104,8 +104,8 @@ namespace Mitano.Model
             if (ctx == null)
                 ctx = new SynchronizationContext();
 
-            run = new Thread(new ParameterizedThreadStart(ThreadWork));
-            run.Start(Mode);
+            runThread = new Thread(new ParameterizedThreadStart(ThreadWork));
+            runThread.Start(Mode);
         }
 
         void Project_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -144,12 +144,12 @@ namespace Mitano.Model
             if (!running)
                 return paused;
 
-            if (run == null)
+            if (runThread == null)
                 return paused;
 
             paused = true;
             log.Write(LogLevel.Information, "Paused");
-            run.Suspend();
+            runThread.Suspend();
             if (currentTask != null) { 
                 currentStatus = currentTask.Status;
                 currentTask.Status = "Paused";
@@ -168,14 +168,14 @@ namespace Mitano.Model
             if (!running)
                 return !paused;
 
-            if (run == null)
+            if (runThread == null)
                 return !paused;
 
             paused = false;
             log.Write(LogLevel.Information, "Resumed");
             if (currentTask != null)
                 currentTask.Status = currentStatus;
-            run.Resume();
+            runThread.Resume();
             if (ProjectRunChanged != null)
                 ProjectRunChanged(this, new EventArgs());
 
@@ -359,13 +359,13 @@ namespace Mitano.Model
 
         public void StopTasks()
         {
-            if (run == null)
+            if (runThread == null)
                 return;
 
             if (paused)
-                run.Resume();
-            run.Abort();
-            run = null;
+                runThread.Resume();
+            runThread.Abort();
+            runThread = null;
             running = false;
             paused = false;
 
@@ -445,7 +445,7 @@ namespace Mitano.Model
 
         public string GetCommandLine()
         {
-            return string.Format("{1} -r {2}", "\"", quotify(Path.ChangeExtension(Assembly.GetExecutingAssembly().Location, "com")), quotify(Filename));
+            return string.Format("{0} -r {1}", quotify(Path.ChangeExtension(Assembly.GetExecutingAssembly().Location, "com")), quotify(Filename));
         }
 
         private string quotify(string s)
@@ -455,28 +455,28 @@ namespace Mitano.Model
             return "\"" + s + "\"";
         }
 
-        System.Threading.Timer idleTimer1;
+        System.Threading.Timer idleTimer;
 
         private void idleOnlySet()
         {
             var interval = IdleCheck.Value * 60 * 1000;
-            if (idleTimer1 == null)
-                idleTimer1 = new System.Threading.Timer(timer1_Tick, null, interval, interval);
-            idleTimer1.Change(interval, interval);
+            if (idleTimer == null)
+                idleTimer = new System.Threading.Timer(idleTimer_Tick, null, interval, interval);
+            idleTimer.Change(interval, interval);
             log.WriteFormat(LogLevel.Information, "Checking for {0} minutes of idle time every {1} minutes", IdleWait, IdleCheck);
             Pause();
         }
 
         private void idleOnlyRemove()
         {
-            if (idleTimer1 == null)
+            if (idleTimer == null)
                 return;
-            idleTimer1.Change(Timeout.Infinite, Timeout.Infinite);
-            idleTimer1.Dispose();
-            idleTimer1 = null;
+            idleTimer.Change(Timeout.Infinite, Timeout.Infinite);
+            idleTimer.Dispose();
+            idleTimer = null;
         }
 
-        private void timer1_Tick(object state)
+        private void idleTimer_Tick(object state)
         {
             var currIdleMinutes = GetIdleTime();
 
@@ -485,7 +485,7 @@ namespace Mitano.Model
                 if (currIdleMinutes >= IdleWait)
                 {
                     Resume();
-                    idleTimer1.Change(5000, 5000);
+                    idleTimer.Change(5000, 5000);
                 }
             }
             else
@@ -494,17 +494,17 @@ namespace Mitano.Model
                 {
                     Pause();
                     int interval = IdleCheck.Value * 60 * 1000;
-                    idleTimer1.Change(interval, interval);
+                    idleTimer.Change(interval, interval);
                 }
             }
         }
 
         static int GetIdleTime()
         {
-            var lastPress = new NativeMethods.LASTINPUTINFO();
-            lastPress.cbSize = (uint)Marshal.SizeOf(lastPress);
-            NativeMethods.GetLastInputInfo(ref lastPress);
-            return (((Environment.TickCount - (int)lastPress.dwTime + 500) / 1000) / 60);
+            var lastInput = new NativeMethods.LASTINPUTINFO();
+            lastInput.cbSize = (uint)Marshal.SizeOf(lastInput);
+            NativeMethods.GetLastInputInfo(ref lastInput);
+            return (((Environment.TickCount - (int)lastInput.dwTime + 500) / 1000) / 60);
         }
     }
 

@@ -74,10 +74,10 @@ namespace Mitano.Model
                             catch (ArgumentException) { break; }    // no such process: ignore
                             // Validated by comparing the parent's process name plus .exe with this
                             // assembly's file name, ignoring case.
-                            bool lh = parent != null && Path.ChangeExtension(parent.ProcessName, "exe").Equals(
+                            bool isSameProgram = parent != null && Path.ChangeExtension(parent.ProcessName, "exe").Equals(
                                 Path.GetFileName(Assembly.GetExecutingAssembly().Location),
                                 StringComparison.InvariantCultureIgnoreCase);
-                            if (!lh)
+                            if (!isSameProgram)
                                 break;      // ignore validation
                             
                             mode = RunMode.Batch;
