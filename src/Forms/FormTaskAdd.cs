@@ -27,8 +27,7 @@ namespace Mitano.Forms
 
         void addNodes(TreeNodeCollection parent, ConfigGroup group)
         {
-            TreeNode newNode;
-            newNode = parent.Add(group.Name);
+            TreeNode newNode = parent.Add(group.Name);
             newNode.ImageIndex = newNode.SelectedImageIndex = 0;
             foreach (ConfigGroup child in group.ConfigGroups)
             {
@@ -40,19 +39,17 @@ namespace Mitano.Forms
             {
                 if (!w.Visible)
                     continue;
-                TreeNode x;
-                x = newNode.Nodes.Add(w.Name);
-                x.ImageIndex = x.SelectedImageIndex = 1;
-                x.Tag = w;
+                TreeNode node = newNode.Nodes.Add(w.Name);
+                node.ImageIndex = node.SelectedImageIndex = 1;
+                node.Tag = w;
             }
             foreach (ConfigTask t in group.ConfigTasks)
             {
                 if (!t.Visible)
                     continue;
-                TreeNode x;
-                x = newNode.Nodes.Add(t.Name);
-                x.ImageIndex = x.SelectedImageIndex = 2;
-                x.Tag = t;
+                TreeNode node = newNode.Nodes.Add(t.Name);
+                node.ImageIndex = node.SelectedImageIndex = 2;
+                node.Tag = t;
             }
         }
 

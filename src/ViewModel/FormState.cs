@@ -89,20 +89,20 @@ namespace Mitano.ViewModel
             }
         }
 
-        public ControlState GetControlState(Component Control, bool CreateIfNew)
+        public ControlState GetControlState(Component Component, bool CreateIfNew)
         {
-            if (Control == null) return null;
+            if (Component == null) return null;
 
-            string s = "";
-            if (Control is Control) s = ((Control)Control).Name;
-            if (String.IsNullOrEmpty(s)) s = Control.GetType().ToString();
+            string controlName = "";
+            if (Component is Control) controlName = ((Control)Component).Name;
+            if (String.IsNullOrEmpty(controlName)) controlName = Component.GetType().ToString();
 
             foreach(ControlState c in Controls)
             {
-                if (c.Name == s) return c;
+                if (c.Name == controlName) return c;
             }
             if (!CreateIfNew) return null;
-            var result = new ControlState(s);
+            var result = new ControlState(controlName);
             Controls.Add(result);
             return result;
         }

@@ -22,7 +22,7 @@ namespace Mitano.ViewModel
         // Create from XML File
         public static T Create<T>(string Filename)
         {
-            return Create<T>(Filename, (Type[])null);
+            return Create<T>(Filename, null);
         }
 
         // Create from XML file, defining abstract element types to load 

@@ -8,7 +8,7 @@ using Mitano.Model;
 
 namespace Mitano.ViewModel
 {
-    public delegate void VersionCheckerEvent(NewVersionEventArgs e);
+    public delegate void NewVersionEventHandler(NewVersionEventArgs e);
 
     public class NewVersionEventArgs : EventArgs
     {
@@ -24,7 +24,7 @@ namespace Mitano.ViewModel
     {
         private static ILog log = LogManager.GetLogger(typeof(VersionChecker));
 
-        public event VersionCheckerEvent AppNewVersionAvailable;
+        public event NewVersionEventHandler AppNewVersionAvailable;
 
         public string Url { get; set; }
 
@@ -74,12 +74,12 @@ namespace Mitano.ViewModel
 
                 if (app == null) { return; }
 
-                double ver1 = assembly.GetName().Version.Major + (assembly.GetName().Version.Minor / 100.0);
+                double currentVersion = assembly.GetName().Version.Major + (assembly.GetName().Version.Minor / 100.0);
                 string verstring = app.GetAttribute("Version");
                 string[] parts = verstring.Split(new char[] { '.' });
-                double ver2 = int.Parse(parts[0]) + (double.Parse(parts[1]) / 100.0);
+                double availableVersion = int.Parse(parts[0]) + (double.Parse(parts[1]) / 100.0);
 
-                if (ver1 >= ver2) { return; }
+                if (currentVersion >= availableVersion) { return; }
 
                 app.SetAttribute("Current", string.Format("{0}.{1}", assembly.GetName().Version.Major, assembly.GetName().Version.Minor));
                 e.Result = app;

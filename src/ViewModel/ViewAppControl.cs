@@ -34,8 +34,7 @@ namespace Mitano.ViewModel
         {
             if (destinationType == typeof(InstanceDescriptor))
             {
-                ConstructorInfo ctor = typeof(ViewAppControl).GetConstructor(Type.EmptyTypes);
-                return new InstanceDescriptor(ctor, null, false);
+                return new InstanceDescriptor(typeof(ViewAppControl).GetConstructor(Type.EmptyTypes), null, false);
             }
             return base.ConvertTo(context, culture, value, destinationType);
         }

@@ -111,23 +111,22 @@ namespace Mitano.ViewModel {
 				return;
 			}
 			string[] parts = s.Split (new char[]{';'}, StringSplitOptions.RemoveEmptyEntries);
-			foreach (string pp in parts) {
-				string[] pair = pp.Split (new char[]{'=', ',', '}'});
+			foreach (string part in parts) {
+				string[] pair = part.Split (new char[]{'=', ',', '}'});
 				PropertyInfo pi = obj.GetType ().GetProperty (pair [0]);
 				if (pi != null) {
-					string s2 = pi.PropertyType.Name;
-					if (s2 != null) {
-						if (s2 == "Int32") {
+					string typeName = pi.PropertyType.Name;
+					if (typeName != null) {
+						if (typeName == "Int32") {
 							pi.SetValue (obj, Int32.Parse (pair [1]), null);
 							continue;
 						} else {
-							if (s2 != "Size") {
+							if (typeName != "Size") {
 								continue;
 							}
 						}
 
-						Size size = new Size (Int32.Parse (pair [2]), Int32.Parse (pair [4]));
-						pi.SetValue (obj, size, null);
+						pi.SetValue (obj, new Size (Int32.Parse (pair [2]), Int32.Parse (pair [4])), null);
 					}
 				}
 			}
@@ -148,10 +147,8 @@ namespace Mitano.ViewModel {
 
 		private string savePropertyGrid (PropertyGrid grid)
 		{
-			PropertyInfo pic = grid.GetType ().GetProperty ("Controls");
 			System.Text.StringBuilder sb = new System.Text.StringBuilder ();
 			Control dc = (Control)Useful.GetField (grid.GetType (), grid, "doccomment");
-			PropertyInfo pi = dc.GetType ().GetProperty ("Lines");
 			sb.AppendFormat ("Lines={0};", Useful.GetProperty (dc.GetType (), dc, "Lines"));
 			Control gv = (Control)Useful.GetField (grid.GetType (), grid, "gridView");
 			sb.AppendFormat ("labelWidth={0};", Useful.GetField (gv.GetType (), gv, "labelWidth"));

@@ -15,7 +15,7 @@ namespace Mitano.ViewModel {
 		private Component destination;
 		private OpenFileDialog openFileDialog;
 		private SaveFileDialog saveFileDialog;
-		private RecentFileEventHandler ad;
+		private RecentFileEventHandler recentFileSelected;
 		private MruHandler handler;
 
 		[Browsable(false)]
@@ -58,11 +58,11 @@ namespace Mitano.ViewModel {
 		public event RecentFileEventHandler RecentFileSelected {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			add {
-				this.ad = (RecentFileEventHandler)Delegate.Combine (this.ad, value);
+				this.recentFileSelected = (RecentFileEventHandler)Delegate.Combine (this.recentFileSelected, value);
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			remove {
-				this.ad = (RecentFileEventHandler)Delegate.Remove (this.ad, value);
+				this.recentFileSelected = (RecentFileEventHandler)Delegate.Remove (this.recentFileSelected, value);
 			}
 		}
 		
@@ -141,8 +141,8 @@ namespace Mitano.ViewModel {
 			this.MRU.Files.RemoveAt (index);
 			this.MRU.Files.Insert (0, Filename);
 			this.handler.MoveToTop (index);
-			if (this.ad != null) {
-				this.ad (this, new RecentFileEventArgs (Filename));
+			if (this.recentFileSelected != null) {
+				this.recentFileSelected (this, new RecentFileEventArgs (Filename));
 			}
 		}
 

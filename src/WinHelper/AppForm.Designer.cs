@@ -508,7 +508,7 @@ namespace Mitano.WinHelper
             // 
             this.versionChecker1.ContainerControl = this;
             this.versionChecker1.Form = null;
-            this.versionChecker1.AppNewVersionAvailable += new Mitano.ViewModel.VersionCheckerEvent(this.versionChecker1_AppNewVersionAvailable);
+            this.versionChecker1.AppNewVersionAvailable += new Mitano.ViewModel.NewVersionEventHandler(this.versionChecker1_AppNewVersionAvailable);
             // 
             // AppForm
             // 

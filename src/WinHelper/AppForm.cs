@@ -132,8 +132,7 @@ namespace Mitano.WinHelper
             try
             {
                 Filename = Path.GetFullPath(Filename);
-                var opened = Project.Open(Filename);
-                setProject(opened);
+                setProject(Project.Open(Filename));
                 viewAppMRU1.AddFile(Filename);
                 return true;
             }
