@@ -92,7 +92,7 @@ namespace Mitano.Controls
             this.taskStripButton1.Name = "taskStripButton1";
             this.taskStripButton1.Size = new System.Drawing.Size(23, 20);
             this.taskStripButton1.Text = "Task enabled for &Windows";
-            this.taskStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.taskStripButton1.Click += new System.EventHandler(this.taskStripButton1_Click);
             // 
             // taskStripButton2
             // 
@@ -103,7 +103,7 @@ namespace Mitano.Controls
             this.taskStripButton2.Name = "taskStripButton2";
             this.taskStripButton2.Size = new System.Drawing.Size(23, 20);
             this.taskStripButton2.Text = "toolStripButton2";
-            this.taskStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.taskStripButton2.Click += new System.EventHandler(this.taskStripButton2_Click);
             // 
             // taskName
             // 

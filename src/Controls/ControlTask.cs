@@ -48,14 +48,14 @@ namespace Mitano.Controls
 
         private void ParentForm_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.Alt && e.KeyCode.ToString() == "W")
+            if (e.Alt && e.KeyCode == Keys.W)
             {
-                toolStripButton1_Click(null, null);
+                taskStripButton1_Click(null, null);
                 return;
             }
-            if (e.Alt && e.KeyCode.ToString() == "B")
+            if (e.Alt && e.KeyCode == Keys.B)
             {
-                toolStripButton2_Click(null, null);
+                taskStripButton2_Click(null, null);
             }
         }
         private void setupButtons()
@@ -66,13 +66,13 @@ namespace Mitano.Controls
             taskStripButton2.Text = string.Format("Task {0}abled for Batch (Alt-B)", taskStripButton2.Checked ? "en" : "dis");
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void taskStripButton1_Click(object sender, EventArgs e)
         {
             task.Mode ^= RunMode.Windows;
             setupButtons();
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void taskStripButton2_Click(object sender, EventArgs e)
         {
             task.Mode ^= RunMode.Batch;
             setupButtons();

@@ -7,11 +7,11 @@ namespace Mitano.Controls
         private System.Windows.Forms.BindingSource taskSaveResultsBindingSource;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.ComboBox comboBox1a;
+        private System.Windows.Forms.ComboBox comboBox1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.TextBox textBox1a;
-        private System.Windows.Forms.Label label1a;
+        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.Label label1;
         private System.Windows.Forms.CheckBox checkBox1;
         private System.Windows.Forms.Label label3;
 
@@ -32,10 +32,10 @@ namespace Mitano.Controls
             this.panel3 = new System.Windows.Forms.Panel();
             this.label3 = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.comboBox1a = new System.Windows.Forms.ComboBox();
+            this.comboBox1 = new System.Windows.Forms.ComboBox();
             this.button1 = new System.Windows.Forms.Button();
-            this.textBox1a = new System.Windows.Forms.TextBox();
-            this.label1a = new System.Windows.Forms.Label();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.label1 = new System.Windows.Forms.Label();
             this.checkBox1 = new System.Windows.Forms.CheckBox();
             this.label2 = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.taskSaveResultsBindingSource)).BeginInit();
@@ -55,10 +55,10 @@ namespace Mitano.Controls
             // 
             this.panel3.Controls.Add(this.label3);
             this.panel3.Controls.Add(this.groupBox1);
-            this.panel3.Controls.Add(this.comboBox1a);
+            this.panel3.Controls.Add(this.comboBox1);
             this.panel3.Controls.Add(this.button1);
-            this.panel3.Controls.Add(this.textBox1a);
-            this.panel3.Controls.Add(this.label1a);
+            this.panel3.Controls.Add(this.textBox1);
+            this.panel3.Controls.Add(this.label1);
             this.panel3.Controls.Add(this.checkBox1);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel3.Location = new System.Drawing.Point(0, 54);
@@ -88,15 +88,15 @@ namespace Mitano.Controls
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "File format options";
             // 
-            // comboBox1a
+            // comboBox1
             // 
-            this.comboBox1a.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
-            this.comboBox1a.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.taskSaveResultsBindingSource, "FileFormatItem", true));
-            this.comboBox1a.FormattingEnabled = true;
-            this.comboBox1a.Location = new System.Drawing.Point(125, 55);
-            this.comboBox1a.Name = "comboBox1a";
-            this.comboBox1a.Size = new System.Drawing.Size(145, 21);
-            this.comboBox1a.TabIndex = 8;
+            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.comboBox1.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.taskSaveResultsBindingSource, "FileFormatItem", true));
+            this.comboBox1.FormattingEnabled = true;
+            this.comboBox1.Location = new System.Drawing.Point(125, 55);
+            this.comboBox1.Name = "comboBox1";
+            this.comboBox1.Size = new System.Drawing.Size(145, 21);
+            this.comboBox1.TabIndex = 8;
             // 
             // button1
             // 
@@ -109,24 +109,24 @@ namespace Mitano.Controls
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
-            // textBox1a
+            // textBox1
             // 
-            this.textBox1a.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            this.textBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.textBox1a.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.taskSaveResultsBindingSource, "Filename", true));
-            this.textBox1a.Location = new System.Drawing.Point(125, 29);
-            this.textBox1a.Name = "textBox1a";
-            this.textBox1a.Size = new System.Drawing.Size(284, 20);
-            this.textBox1a.TabIndex = 5;
+            this.textBox1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.taskSaveResultsBindingSource, "Filename", true));
+            this.textBox1.Location = new System.Drawing.Point(125, 29);
+            this.textBox1.Name = "textBox1";
+            this.textBox1.Size = new System.Drawing.Size(284, 20);
+            this.textBox1.TabIndex = 5;
             // 
-            // label1a
+            // label1
             // 
-            this.label1a.AutoSize = true;
-            this.label1a.Location = new System.Drawing.Point(3, 32);
-            this.label1a.Name = "label1a";
-            this.label1a.Size = new System.Drawing.Size(52, 13);
-            this.label1a.TabIndex = 4;
-            this.label1a.Text = "Filename:";
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(3, 32);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(52, 13);
+            this.label1.TabIndex = 4;
+            this.label1.Text = "Filename:";
             // 
             // checkBox1
             // 

@@ -37,9 +37,9 @@ namespace Mitano.Controls
             // Kept as the typed task so the handlers below can read and set Filename, FileFormat
             // and Writer.
             task = (Model.TaskSaveResults)Task;
-            comboBox1a.ValueMember = "Key";
-            comboBox1a.DisplayMember = "Value";
-            comboBox1a.DataSource = StringEnum.GetListValues(typeof (Model.FileFormat));
+            comboBox1.ValueMember = "Key";
+            comboBox1.DisplayMember = "Value";
+            comboBox1.DataSource = StringEnum.GetListValues(typeof (Model.FileFormat));
             // Pointing the binding source at this task makes the designer bindings for Filename,
             // Detailed and FileFormatItem show and edit it.
             taskSaveResultsBindingSource.DataSource = Task;
@@ -95,7 +95,7 @@ namespace Mitano.Controls
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             string ext = "";
-            Model.FileFormat fmt = (Model.FileFormat)((System.Collections.Generic.KeyValuePair<Enum, string>)comboBox1a.SelectedItem).Key;
+            Model.FileFormat fmt = (Model.FileFormat)((System.Collections.Generic.KeyValuePair<Enum, string>)comboBox1.SelectedItem).Key;
             // Also returns when the selection already equals the task's format, e.g. right after
             // browsing set it, so the filename is not rewritten twice.
             if (ignore || fmt == task.FileFormat)    
@@ -118,9 +118,9 @@ namespace Mitano.Controls
             task.FileFormat = fmt;
             task.Filename = Path.ChangeExtension(task.Filename, ext);
             taskSaveResultsBindingSource.ResetBindings(false);
-            textBox1a.Invalidate();
-            textBox1a.Focus();
-            comboBox1a.Focus();
+            textBox1.Invalidate();
+            textBox1.Focus();
+            comboBox1.Focus();
             setWriter();
         }
 

@@ -204,9 +204,9 @@ namespace Mitano.Tests
             {
                 form.Shown += delegate
                 {
-                    var combo = (ComboBox)form.Controls.Find("comboBox1a", true)[0];
+                    var combo = (ComboBox)form.Controls.Find("comboBox1", true)[0];
                     combo.SelectedIndex = combo.FindStringExact("XML");
-                    shown = form.Controls.Find("textBox1a", true)[0].Text;
+                    shown = form.Controls.Find("textBox1", true)[0].Text;
                     ((Button)form.Controls.Find("ok", true)[0]).PerformClick();
                 };
                 Assert.Equal(DialogResult.OK, form.ShowDialog(null, task));
