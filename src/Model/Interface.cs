@@ -34,8 +34,3 @@ namespace Mitano.Model
         void UnregisterWndProc(WndProcEventHandler Handler);
     }
 }
-
-namespace Mitano.ViewModel
-{
-    public delegate void RecentFileEventHandler(object sender, RecentFileEventArgs e);
-}

@@ -1,6 +1,8 @@
 using System;
 
 namespace Mitano.ViewModel {
+	public delegate void RecentFileEventHandler(object sender, RecentFileEventArgs e);
+
 	public class RecentFileEventArgs : EventArgs {
 		private string filename;
 
